@@ -1,0 +1,7 @@
+namespace FruitSlots._SRC.Field
+{
+    public class ReelsLuckyStarPool : ObjectPool<ReelsLuckyStar>
+    {
+        
+    }
+}

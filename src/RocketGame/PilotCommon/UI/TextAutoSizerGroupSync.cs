@@ -1,0 +1,46 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+namespace RocketGame.PilotCommon.UI
+{
+    public class TextAutoSizerGroupSync : MonoBehaviour
+    {
+        [SerializeField] private List<TextAutoSizer> _autoSizers;
+        private bool _isWaitUpdate;
+
+        private void Awake()
+        {
+            foreach (var item in _autoSizers)
+            {
+                item.SetNewSizeCallback += SetNewFontSize;
+            }
+        }
+
+        private void OnDestroy()
+        {
+            foreach (var item in _autoSizers)
+            {
+                item.SetNewSizeCallback -= SetNewFontSize;
+            }
+        }
+
+        private void SetNewFontSize(float size)
+        {
+            if (!_isWaitUpdate)
+            {
+                StartCoroutine(SetSizeWithDelay());
+            }
+        }
+
+        private IEnumerator SetSizeWithDelay()
+        {
+            _isWaitUpdate = true;
+            yield return null;
+            var minPreferredSize = _autoSizers.Min(a => a.PreferredSize);
+            _autoSizers.ForEach(a => a.SetMaxSize(minPreferredSize));
+            _isWaitUpdate = false;
+        }
+    }
+}

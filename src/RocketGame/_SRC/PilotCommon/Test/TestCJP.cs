@@ -1,0 +1,9 @@
+using UnityEngine;
+
+
+namespace RocketGame._SRC.PilotCommon.Test
+{
+    public class TestCJP : ZalmeNo.Base.MonoBehaviourExt
+    {
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using ZalmeNo;
+using ZalmeNo.FSM;
+using ZalmeNo.Model;
+using ZalmeNo.Text;
+using ZalmeNo.Tools;
+using UniRx;
+
+namespace SolreTec.Common.SystemSrc.CommonScenes.NetConnector.States
+{
+    [State("CheckWifiConnect", false)]
+    public class SNetCheckWifiConnect : SNetBaseWindow
+    {
+        public override string WindowName => "NetCheckWifiConnect";
+        
+        [Loop(1)]
+        void CheckConnect()
+        {
+            WiFiApiClient.Instance.CheckConnection()
+                      .ObserveOnMainThread()
+                      .Subscribe(res =>
+                                 {
+                                     if (res.status.ToLower() == "ok")
+                                         SceneLogger.ChangeScene("LauncherPin");
+                                 },
+                                 err =>
+                                 {
+                                     Log.Error(err);
+                                     Model.Set("NetErrorMessage", Text.Get("app.net.error.connect_wifi"));
+                                 });
+        }
+
+        [Bind]
+        void OnBtn(string btn)
+        {
+            if (btn == "Back")
+            {
+                Parent.Change("ConnectWifi");
+            }
+        }
+
+    }
+}

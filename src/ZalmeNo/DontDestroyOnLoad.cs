@@ -1,0 +1,15 @@
+/*
+ * Keeps the GameObject it sits on alive across scene loads.
+ */
+using UnityEngine;
+
+namespace ZalmeNo
+{
+    public class DontDestroyOnLoad : MonoBehaviour
+    {
+        private void Awake()
+        {
+            DontDestroyOnLoad(gameObject);
+        }
+    }
+}
