@@ -48,7 +48,7 @@ namespace FruitSlots.InternalFruit
                     if (res.InstantFruitSlot == null)
                         throw new TcpException(ETcpExceptionType.ResponseIsNull, "InstantFruitSlotResponse is null");
 
-                    if (res.InstantFruitSlot.Status != PInstantFruitSlotsStatus.PInstantFruitSlotStatusOk)
+                    if (res.InstantFruitSlot.Status != PInstantFruitSlotsStatus.Ok)
                         throw new GameTcpException<PInstantFruitSlotsStatus>(res.InstantFruitSlot.Status, 
                             res.InstantFruitSlot.StatusDescription);
                     
