@@ -5,7 +5,7 @@ using SolreTec.Common.Internal.Client;
 using ZalmeNo.Base;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Model;
-using ZalmeNo.Settings;
+using ZalmeNo;
 using Debug = ZalmeNo.Log;
 
 namespace RocketGame

@@ -3,7 +3,7 @@ using ZalmeNo.Base;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Model;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools;
 using SolreTec;
 using UnityEngine.SceneManagement;

@@ -5,7 +5,7 @@ using TMPro;
 using UnityEngine;
 using ZalmeNo.Base;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools;
 using ZalmeNo.Tools.Anims;
 using Coffee.UIExtensions;

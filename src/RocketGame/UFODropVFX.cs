@@ -1,5 +1,6 @@
 using ZalmeNo.Base;
-using ZalmeNo.Settings;
+using ZalmeNo.Path;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.Anims;
 using TMPro;
 using UnityEngine;

@@ -2,10 +2,10 @@ using SolreTec.Common.Device;
 using SolreTec.Common.SystemSrc.States;
 using SolreTec.Data;
 using ZalmeNo;
-using ZalmeNo.Cfg;
+using static ZalmeNo.Cfg;
 using ZalmeNo.FSM;
 using ZalmeNo.Internal.Proto.QuadaNia;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Text;
 using UnityEngine;
 

@@ -2,7 +2,7 @@ using System;
 using SolreTec.Common.Internal.Client;
 using SolreTec.Convert;
 using ZalmeNo;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Utils;
 using UnityEngine;
 using Log = ZalmeNo.Log;

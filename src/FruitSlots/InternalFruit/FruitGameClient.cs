@@ -5,7 +5,7 @@ using SolreTec;
 using SolreTec.Common.Internal.Client;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Internal;
-using ZalmeNo.Log;
+using static ZalmeNo.Log;
 using UniRx;
 using UnityEngine;
 

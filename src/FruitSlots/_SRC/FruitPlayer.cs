@@ -5,7 +5,7 @@ namespace FruitSlots._SRC
     using ZalmeNo;
     using ZalmeNo.Model;
     using ZalmeNo.Path;
-    using ZalmeNo.Settings;
+    using static ZalmeNo.Settings;
     using ZalmeNo.Tools;
     using ZalmeNo.Tools.Anims.VFX;
     using TMPro;

@@ -1,6 +1,6 @@
 using System;
 using ZalmeNo.Path;
-using ZalmeNo.Settings.Model;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.Anims;
 using UnityEngine;
 

@@ -1,7 +1,7 @@
 using System.Linq;
 using ZalmeNo.Base;
 using ZalmeNo.Path;
-using ZalmeNo.Settings.Model;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.Anims;
 using UnityEngine;
 using UnityEngine.UI;

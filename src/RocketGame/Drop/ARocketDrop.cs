@@ -19,7 +19,7 @@ using ZalmeNo.Base;
 using ZalmeNo.Configs;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Model;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Sound;
 using ZalmeNo.Tools.Pools;
 using ZalmeNo.Utils;

@@ -12,7 +12,7 @@ using ZalmeNo.Base;
 using ZalmeNo.Configs;
 using ZalmeNo.Model;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Sound;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Tools.Anims.Transformer;
@@ -20,7 +20,6 @@ using ZalmeNo.Tools.Anims.VFX;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using RocketGame.State;
 using RocketGame.UI.Players;
 using UnityEngine.Serialization;
 using Model = ZalmeNo.Model.Model;
@@ -74,7 +73,7 @@ namespace RocketGame.Drop {
             CreateNewPath().Wait(2.75f).Action(() => {
                 // The count-up duration is taken from RocketCfg.GetTimeCounterFromValue for this
                 // amount.
-                tWin.SetTextAnim(RocketCfg.GetTimeCounterFromValue(num));
+                tWin.SetTextAnim(RocketCfg.GetTimeCounterFromValue(num), num);
             });
         }
 

@@ -11,7 +11,7 @@ using System.Linq;
 using ZalmeNo.Base;
 using ZalmeNo.Model;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using Rocket.State;
 using Rocket.State.Props;

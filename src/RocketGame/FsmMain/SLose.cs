@@ -4,7 +4,7 @@ using ZalmeNo;
 using ZalmeNo.FSM;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Model;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using RocketGame.FsmMain;
 
 namespace RocketGame.FsmMain

@@ -51,7 +51,7 @@ namespace RocketGame.FsmMain
         {
             var state = Model.Get<PPilotState>("State", null).GameState;
 
-            if (state == PEventGameState.Bet || state == PEventGameState.Win)
+            if (state == PEventGameState.Play || state == PEventGameState.Win)
                 Parent.Change("Play");
         }
     }

@@ -6,7 +6,7 @@ using ZalmeNo.Games.Common;
 using ZalmeNo.Internal;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Model;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using Google.Protobuf;
 using RocketGame.FsmPlayer;
 using SolreTec.RocketGame.InternalRocket;

@@ -8,7 +8,7 @@ using ZalmeNo.FSM;
 using ZalmeNo.Games.Common;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Model;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using RocketGame.FsmPlayer;
 using ZalmeNo.Path;
 

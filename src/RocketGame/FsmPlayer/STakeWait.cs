@@ -10,7 +10,7 @@ using ZalmeNo.Internal;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Model;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using RocketGame.FsmPlayer;
 using SolreTec.RocketGame.InternalRocket;
 using UniRx;

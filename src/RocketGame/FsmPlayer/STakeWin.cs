@@ -5,7 +5,7 @@ using ZalmeNo.FSM;
 using ZalmeNo.Games.Common;
 using ZalmeNo.Internal;
 using ZalmeNo.Internal.Proto.QuadaNia;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using RocketGame.FsmPlayer;
 
 namespace RocketGame.FsmPlayer

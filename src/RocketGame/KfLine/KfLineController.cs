@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using ZalmeNo;
 using ZalmeNo.Base;
 using ZalmeNo.Path;
-using ZalmeNo.Settings.Model;
+using static ZalmeNo.Settings;
 using ZalmeNo.Switcher;
 using ZalmeNo.Utils;
 using UnityEngine;

@@ -1,5 +1,5 @@
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.Anims.VFX;
 using SolreTec.Common.GameComponents.GameEvent.Popup;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System;
 using RocketGame.UI.State;
 using ZalmeNo;
 using ZalmeNo.Path;
-using ZalmeNo.Settings.Model;
+using static ZalmeNo.Settings;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -3,7 +3,7 @@ using RocketGame.UI;
 using RocketGame.UI.State;
 using ZalmeNo;
 using ZalmeNo.Path;
-using ZalmeNo.Settings.Model;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.Anims.VFX;
 using UnityEngine;
 

@@ -3,7 +3,7 @@ using SolreTec.Common.Device;
 using SolreTec.Common.Tools.Indexing;
 using ZalmeNo;
 using ZalmeNo.Base;
-using ZalmeNo.Settings.Model;
+using static ZalmeNo.Settings;
 using ZalmeNo.Utils;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -3,7 +3,7 @@ using ZalmeNo;
 using ZalmeNo.Base;
 using ZalmeNo.Event.Model;
 using ZalmeNo.Internal.Proto.QuadaNia;
-using ZalmeNo.Settings.Model;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.MessageBoxSystem;
 using UnityEngine;
 

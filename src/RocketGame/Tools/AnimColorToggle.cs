@@ -1,4 +1,3 @@
-using Path.ExtensionMethods;
 using ZalmeNo.Path;
 using UnityEngine;
 

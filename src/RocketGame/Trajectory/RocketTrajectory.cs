@@ -6,7 +6,7 @@ using ZalmeNo.Base;
 using ZalmeNo.Event.Model;
 using ZalmeNo.Internal.Proto.QuadaNia.Game.Point;
 using ZalmeNo.Path;
-using ZalmeNo.Settings.Model;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.Anims.VFX;
 using UnityEngine;
 

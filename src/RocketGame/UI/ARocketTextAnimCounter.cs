@@ -61,7 +61,7 @@ namespace RocketGame.UI
             });
         }
 
-        public void ScaleAnim(float timeIn, float timeOut, float wait, float scale)
+        public void ScaleAnim(float timeIn, float timeOut, float wait, float scale = 1.2f)
         {
             EasingPath.EasingLinear(EasingPath.EasingLinear(
                 EasingPath.EasingLinear(

@@ -5,6 +5,7 @@ using SolreTec.Common.Tools.Indexing;
 using ZalmeNo.Base;
 using ZalmeNo.Games.Common;
 using ZalmeNo.Games.Common.Tools;
+using ZalmeNo.Path;
 using ZalmeNo.Rewired;
 using ZalmeNo.Tools.Anims;
 using TMPro;

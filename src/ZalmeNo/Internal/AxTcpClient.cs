@@ -270,7 +270,7 @@ namespace ZalmeNo.Internal
                 _client?.Dispose();
                 if (_thread != null && _thread.IsAlive)
                 {
-                    _thread.Abort();
+                    _thread.Join(100);
                 }
             }
 

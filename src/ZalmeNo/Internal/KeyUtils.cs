@@ -8,7 +8,7 @@ namespace ZalmeNo.Internal
 {
     public static class KeyUtils
     {
-        private static string DeviceKeyFilePath => Path.Combine(Cfg.PathInfoFolderUnique, "settings.device_id");
+        private static string DeviceKeyFilePath => System.IO.Path.Combine(Cfg.PathInfoFolderUnique, "settings.device_id");
 
         public static byte[] GetOrGenerateDeviceKey()
         {

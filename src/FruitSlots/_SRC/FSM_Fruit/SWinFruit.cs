@@ -2,7 +2,7 @@ using FruitSlots._SRC.Data;
 using FruitSlots.LocalServer;
 using ZalmeNo.FSM;
 using ZalmeNo.Model;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 
 namespace FruitSlots._SRC.FSM_Fruit

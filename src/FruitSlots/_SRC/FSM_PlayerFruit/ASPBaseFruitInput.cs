@@ -54,7 +54,7 @@ namespace FruitSlots._SRC.FSM_PlayerFruit
                 : SelectableSectors.IndexOf(sector);
         }
 
-        protected bool CheckAvailableInput(float mls)
+        protected bool CheckAvailableInput(float mls = 200)
         {
             return DateTime.Now.Subtract(_lastInput).TotalMilliseconds >= mls;
         }

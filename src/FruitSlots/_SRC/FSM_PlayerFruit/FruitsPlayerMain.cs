@@ -93,7 +93,7 @@ namespace FruitSlots._SRC.FSM_PlayerFruit
         {
             if (Index <= 0)
                 return;
-            TooltipInfo ttInfo = _tooltipsList.GetTooltip(Index);
+            TooltipController ttInfo = _tooltipsList.GetTooltip(Index);
             ttInfo.Initialize(Index, winTarget);
             _tooltipsList.RefreshList();
             Model.Set($"P{Index}PlayerVisible", true);

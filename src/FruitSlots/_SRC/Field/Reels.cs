@@ -2,7 +2,7 @@ using System.Collections;
 using FruitSlots._SRC.Data;
 using ZalmeNo.Base;
 using ZalmeNo.Model;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Utils;
 using System;
 using Coffee.UIEffects;

@@ -4,7 +4,7 @@ using ZalmeNo;
 using ZalmeNo.Base;
 using ZalmeNo.Model;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.Anims.VFX;
 using UnityEngine;
 

@@ -1,7 +1,6 @@
 using SolreTec.Common.Tools.Indexing;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
-using Model = ZalmeNo.Settings.Model;
 
 namespace RocketGame.UI.Players
 {

@@ -20,9 +20,8 @@ using ZalmeNo.Tools.Anims;
 using ZalmeNo.Tools.Anims.VFX;
 using RocketGame.UI;
 using ZalmeNo.Games.Common.Tools;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
-using Model = ZalmeNo.Settings.Model;
 using TMPro;
 using static SolreTec.CommonUtils;
 

@@ -16,10 +16,9 @@ using ZalmeNo.Tools;
 using ZalmeNo.Tools.Anims;
 using RocketGame.UI;
 using ZalmeNo.Games.Common.Tools;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 using UnityEngine.UI;
-using Model = ZalmeNo.Settings.Model;
 using TMPro;
 using UnityEngine.EventSystems;
 

@@ -6,7 +6,8 @@ using log4net;
 using SolreTec.Common.Device;
 using SolreTec.Common.SystemSrc;
 using ZalmeNo;
-using ZalmeNo.Settings;
+using ZalmeNo.Base;
+using static ZalmeNo.Settings;
 using ZalmeNo.Utils;
 using UnityEngine;
 using YamlDotNet.Serialization;
@@ -21,6 +22,8 @@ namespace SolreTec.Common.Device
         public virtual string DevicesPath { get; set; }
 
         public virtual string DeviceFileName { get; set; } = "players.device";
+
+        public BinderScopeType Scope { get; set; }
 
         protected int disableOrder = 1;
         
@@ -140,7 +143,7 @@ namespace SolreTec.Common.Device
         {
             if (string.IsNullOrEmpty(DevicesPath))
             {
-                DevicesPath = Path.Combine(Cfg.PathInfoFolder, DeviceFileName);
+                DevicesPath = System.IO.Path.Combine(Cfg.PathInfoFolder, DeviceFileName);
             }
 
             _log.Debug("Load collection from " + DevicesPath);

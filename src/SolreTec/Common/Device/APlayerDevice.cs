@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using log4net;
 using SolreTec.Common.Device;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using YamlDotNet.Serialization;
 using UnityEngine;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SolreTec.Common.Device;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 
 namespace SolreTec.Common.Device

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using SolreTec.Common.Device;
 using ZalmeNo;
 using ZalmeNo.Model;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 
 namespace SolreTec.Common.Device

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using SolreTec.Common.Device;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Utils;
 using UnityEngine;
 
@@ -11,7 +11,7 @@ namespace SolreTec.Common.Device
     {
         private int _playerIndex = 0; //Device by Index
 
-        public override string DeviceFileName { get; set; }
+        public override string DeviceFileName { get; set; } = "fake.device";
 
         private class FakeDevice : CustomDevice
         {
@@ -20,7 +20,7 @@ namespace SolreTec.Common.Device
 
         }
         
-        private List<FakeDevice> _fakeDevices;
+        private List<FakeDevice> _fakeDevices = Enumerable.Range(1, 8).Select(i => new FakeDevice { Id = i, Name = $"Device-{i}" }).ToList();
 
         private void Awake()
         {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using log4net;
 using ZalmeNo;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 
 namespace SolreTec.Common.Device
@@ -11,7 +11,7 @@ namespace SolreTec.Common.Device
     {
         private List<KeyCode> _defaultKeys;
 
-        public override string DeviceFileName { get; set; }
+        public override string DeviceFileName { get; set; } = "keyboard.device";
 
         protected override void Start()
         {

@@ -2,7 +2,7 @@ using System;
 using SolreTec.Common.Device;
 using SolreTec.Common.Internal.Tcp;
 using ZalmeNo;
-using ZalmeNo.Cfg;
+using static ZalmeNo.Cfg;
 using ZalmeNo.Text;
 using TMPro;
 using UnityEngine;

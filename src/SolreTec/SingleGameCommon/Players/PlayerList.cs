@@ -5,9 +5,9 @@ using SolreTec.Common.Device;
 using SolreTec.Common.Internal.Client;
 using SolreTec.Common.Internal.Tcp;
 using ZalmeNo.Base;
-using ZalmeNo.Cfg;
+using static ZalmeNo.Cfg;
 using ZalmeNo.Internal.Proto.QuadaNia;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 
 using Log = ZalmeNo.Log;

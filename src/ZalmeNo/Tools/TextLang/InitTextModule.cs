@@ -34,8 +34,7 @@ namespace ZalmeNo.Tools.TextLang
             var defaultTwoLetterIsoLanguageName = "en";
 
             Text.Text.Init(langList);
-            Smart.Default.GetFormatterExtension<global::SmartFormat.Extensions.PluralLocalizationFormatter>()
-                .DefaultTwoLetterISOLanguageName = defaultTwoLetterIsoLanguageName;
+            CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo(defaultTwoLetterIsoLanguageName);
             // A fixed en-US culture keeps number and date formatting the same whatever the device
             // locale is.
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");

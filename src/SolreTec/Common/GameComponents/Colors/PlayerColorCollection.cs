@@ -61,7 +61,7 @@ namespace SolreTec.Common.GameComponents.Colors
         {
         }
 
-        public PlayerColorData(EPlayerColor type, T data)
+        public PlayerColorData(EPlayerColor type, T data = default)
         {
             _type = type;
             _data = data;

@@ -31,7 +31,7 @@ namespace SolreTec.Common.GameComponents.MovieBanner
         [OnStart]
         private void StateThis()
         {
-            _videoPathFolder = Path.Combine(Application.persistentDataPath, VideoFolder);
+            _videoPathFolder = System.IO.Path.Combine(Application.persistentDataPath, VideoFolder);
         }
 
         [Bind]
@@ -182,7 +182,7 @@ namespace SolreTec.Common.GameComponents.MovieBanner
         {
             var split = videoUrl.Split("/");
             var fileNameParams = split.Last().Split("=");
-            return Path.Combine(_videoPathFolder, fileNameParams.Last());
+            return System.IO.Path.Combine(_videoPathFolder, fileNameParams.Last());
         }
 
         private void SetUrl(string url)

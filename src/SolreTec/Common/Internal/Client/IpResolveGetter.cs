@@ -14,6 +14,10 @@ namespace SolreTec.Common.Internal.Client
 {
     public class IpResolveGetter
     {
+        // The DNS server asked for the addresses: this machine's stand-in (stubs/Servers) unless a run sets another.
+        public static string DnsServer = "127.0.0.1";
+        public static int DnsPort = 5300;
+
         public IObservable<List<ServerAddressData>> SelectIps(List<ServerDataConnection> connections, List<ServerAddressData> list)
         {
             return Observable.Create<List<ServerAddressData>>(observer =>
@@ -28,7 +32,7 @@ namespace SolreTec.Common.Internal.Client
                         {
                             try
                             {
-                                var resolve = ResolveDomainSync(connection.AddressTcp, "8.8.8.8");
+                                var resolve = ResolveDomainSync(connection.AddressTcp, DnsServer, DnsPort);
                                 if (resolve.Count == 0) resolve.Add(IPAddress.Parse(connection.AddressTcp));
                                 foreach (var s in resolve)
                                 {

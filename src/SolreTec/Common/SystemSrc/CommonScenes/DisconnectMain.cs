@@ -5,7 +5,7 @@ using ZalmeNo.Base;
 using ZalmeNo.Internal;
 using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Text;
 using ZalmeNo.Tools;
 using UniRx;

@@ -2,7 +2,7 @@ using System;
 using ZalmeNo;
 using ZalmeNo.Base;
 using ZalmeNo.FSM;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools;
 
 namespace SolreTec.Common.SystemSrc.States

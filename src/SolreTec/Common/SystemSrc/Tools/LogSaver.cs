@@ -23,8 +23,8 @@ namespace SolreTec.Common.SystemSrc.Tools
         [OnAwake]
         public void AwakeThis()
         {
-            _logMainPath = Path.Combine(UnityEngine.Application.persistentDataPath, LogFileName);
-            _logSavePath = Path.Combine(Cfg.PathInfoFolderUnique, LogPathFolder);
+            _logMainPath = System.IO.Path.Combine(UnityEngine.Application.persistentDataPath, LogFileName);
+            _logSavePath = System.IO.Path.Combine(Cfg.PathInfoFolderUnique, LogPathFolder);
             SaveLogs();
         }
 
@@ -45,7 +45,7 @@ namespace SolreTec.Common.SystemSrc.Tools
                 }
 
                 string logTime = DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss");
-                File.Move(_logMainPath, Path.Combine(_logSavePath, LogSaveFileName + "_" + logTime + ".log"));
+                File.Move(_logMainPath, System.IO.Path.Combine(_logSavePath, LogSaveFileName + "_" + logTime + ".log"));
             }
             catch (Exception e)
             {

@@ -12,7 +12,7 @@ using ZalmeNo;
 using ZalmeNo.Base;
 using static ZalmeNo.Cfg;
 using ZalmeNo.Internal;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UniRx;
 using UnityEngine;
 using UnityEngine.Networking;

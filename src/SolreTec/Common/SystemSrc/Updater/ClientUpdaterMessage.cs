@@ -5,7 +5,7 @@ using ZalmeNo;
 using ZalmeNo.Base;
 using static ZalmeNo.Cfg;
 using ZalmeNo.Internal;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UniRx;
 
 namespace SolreTec.Common.SystemSrc.Updater

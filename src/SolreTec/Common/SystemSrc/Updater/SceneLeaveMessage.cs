@@ -2,7 +2,7 @@ using System;
 using ZalmeNo;
 using ZalmeNo.Base;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

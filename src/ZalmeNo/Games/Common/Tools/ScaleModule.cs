@@ -14,11 +14,11 @@ namespace ZalmeNo.Games.Common.Tools
             _transformCache = transform;
         }
 
-        public void ScaleTo(float time, Vector3 scale, EEasingType easing = EEasingType.Linear, bool createNewPath = true)
+        public void ScaleTo(float time, Vector3 scale, EEasingType easing = EEasingType.Linear, bool isExact = false)
         {
             Vector3 scaleCache = Vector3.zero;
 
-            if (createNewPath || Path == null)
+            if (isExact || Path == null)
                 Path = CPath.Create();
             
             Path.Action(() => scaleCache = _transformCache.localScale);

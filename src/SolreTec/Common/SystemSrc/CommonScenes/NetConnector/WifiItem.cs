@@ -1,5 +1,5 @@
 using ZalmeNo.Base;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Tools.Lists;
 using TMPro;
 using UnityEngine;

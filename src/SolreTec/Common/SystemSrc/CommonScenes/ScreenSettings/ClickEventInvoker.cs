@@ -1,5 +1,5 @@
 using ZalmeNo;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 using UnityEngine.EventSystems;
 

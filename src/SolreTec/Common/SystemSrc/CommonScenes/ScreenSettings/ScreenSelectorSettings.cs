@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using JetBrains.Annotations;
 using ZalmeNo;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using UnityEngine;
 
 namespace SolreTec.Common.SystemSrc.CommonScenes.ScreenSettings

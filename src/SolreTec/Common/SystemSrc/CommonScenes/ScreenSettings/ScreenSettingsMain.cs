@@ -6,7 +6,7 @@ using ZalmeNo.Base;
 using ZalmeNo.Internal;
 using ZalmeNo.Model;
 using ZalmeNo.Path;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Text;
 using ZalmeNo.Tools;
 using UnityEngine;

@@ -1,0 +1,9 @@
+namespace FenneLia.Components
+{
+    public interface IPoolable
+    {
+        bool IsUsed { get; set; }
+        void Reused();
+        void Released();
+    }
+}

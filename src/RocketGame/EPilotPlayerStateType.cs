@@ -1,0 +1,14 @@
+namespace RocketGame
+{
+    public enum EPilotPlayerStateType
+    {
+        Empty,
+        Ready,
+        WaitPlay,
+        Play,
+        Win,
+        WinInfo,
+        Lose,
+        Jp,
+    }
+}

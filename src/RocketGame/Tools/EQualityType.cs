@@ -1,0 +1,9 @@
+namespace RocketGame.Tools
+{
+    public enum EQualityType
+    {
+        Low,
+        Medium,
+        High,
+    }
+}

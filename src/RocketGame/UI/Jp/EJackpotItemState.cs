@@ -1,0 +1,9 @@
+namespace RocketGame.UI.Jp
+{
+    public enum EJackpotItemState
+    {
+        None,
+        Ready,
+        Win,
+    }
+}

@@ -1,0 +1,9 @@
+namespace SolreTec
+{
+    public enum EGameType
+    {
+        Unknown = 0,
+        Rocket,
+        FruitsSlot,
+    }
+}

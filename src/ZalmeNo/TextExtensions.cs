@@ -1,0 +1,11 @@
+/*
+ * A text key localized in extension form: "key".TextLocalization(args) is Text.Get(key, args).
+ * (The per-player field name int.Field is SolreTec.CommonUtils.Field itself.)
+ */
+namespace ZalmeNo
+{
+    public static class TextExtensions
+    {
+        public static string TextLocalization(this string key, params object[] args) => Text.Text.Get(key, args);
+    }
+}
