@@ -10,7 +10,7 @@ using SolreTec.SingleGameCommon.Players;
 using ZalmeNo;
 using ZalmeNo.Internal;
 using ZalmeNo.Internal.Proto.QuadaNia;
-using ZalmeNo.Settings;
+using static ZalmeNo.Settings;
 using ZalmeNo.Utils;
 using UnityEngine;
 
