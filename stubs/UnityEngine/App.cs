@@ -162,11 +162,11 @@ namespace UnityEngine
 
         static IEnumerable<FieldInfo> Fields(Type t) =>
             t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                .Where(f => !f.IsNotSerialized && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && Supported(f.FieldType));
+                .Where(f => !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField))) && Supported(f.FieldType));
 
         static Type Element(Type t) => t.IsArray ? t.GetElementType() : t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) ? t.GetGenericArguments()[0] : null;
 
-        static bool Supported(Type t) => t.IsPrimitive || t.IsEnum || t == typeof(string) || Element(t) is Type e && Element(e) == null && Supported(e) || t.IsSerializable && !t.IsGenericType && t.Namespace?.StartsWith("System") != true;
+        static bool Supported(Type t) => t.IsPrimitive || t.IsEnum || t == typeof(string) || Element(t) is Type e && Element(e) == null && Supported(e) || t.IsDefined(typeof(SerializableAttribute), false) && !t.IsGenericType && t.Namespace?.StartsWith("System") != true;
 
         static void Write(StringBuilder sb, object value, Type type)
         {

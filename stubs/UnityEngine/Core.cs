@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -61,7 +60,13 @@ namespace UnityEngine
 
     public class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject => Cloner.Fill((T)Activator.CreateInstance(typeof(T), true));
+        public static T CreateInstance<T>() where T : ScriptableObject
+        {
+            var so = Cloner.Fill((T)Activator.CreateInstance(typeof(T), true));
+            Runtime.Send(so, "Awake");
+            Runtime.Send(so, "OnEnable");
+            return so;
+        }
     }
 
     public sealed class GameObject : Object
@@ -241,7 +246,7 @@ namespace UnityEngine
         {
             if (!gameObject.activeInHierarchy)
             {
-                Debug.LogError($"Coroutine couldn't be started because the the game object '{name}' is inactive!");
+                Debug.LogError($"Coroutine couldn't be started because the game object '{name}' is inactive!");
                 return null;
             }
             var c = new Coroutine(this, routine);

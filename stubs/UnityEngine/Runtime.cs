@@ -106,7 +106,7 @@ namespace UnityEngine
             if (!_methods.TryGetValue((type, name), out var m))
             {
                 const BindingFlags flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-                for (var t = type; m == null && t != typeof(MonoBehaviour) && t != null; t = t.BaseType)
+                for (var t = type; m == null && t != typeof(MonoBehaviour) && t != typeof(ScriptableObject); t = t.BaseType)
                 {
                     m = t.GetMethod(name, flags, null, Type.EmptyTypes, null);
                 }
@@ -115,16 +115,16 @@ namespace UnityEngine
             return m;
         }
 
-        internal static void Send(MonoBehaviour b, string message)
+        internal static void Send(Object target, string message)
         {
-            var m = Find(b.GetType(), message);
+            var m = Find(target.GetType(), message);
             if (m == null)
             {
                 return;
             }
             try
             {
-                if (m.Invoke(b, null) is IEnumerator routine)
+                if (m.Invoke(target, null) is IEnumerator routine && target is MonoBehaviour b)
                 {
                     b.StartCoroutine(routine);
                 }
@@ -240,6 +240,11 @@ namespace UnityEngine
                     }
                     c._dead = true;
                     c.gameObject._components.Remove(c);
+                    break;
+                case ScriptableObject so:
+                    Send(so, "OnDisable");
+                    Send(so, "OnDestroy");
+                    so._dead = true;
                     break;
                 default:
                     o._dead = true;
@@ -385,7 +390,7 @@ namespace UnityEngine
         }
 
         static bool Serialized(FieldInfo f) =>
-            !f.IsNotSerialized && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField)) || f.DeclaringType.Assembly == typeof(Object).Assembly);
+            !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField)) || f.DeclaringType.Assembly == typeof(Object).Assembly);
 
         static void CopyFields(object from, object to, Dictionary<Object, Object> map, int depth)
         {
@@ -402,7 +407,7 @@ namespace UnityEngine
         }
 
         // Plain serializable data of the game or the stand-ins (not framework collections or delegates).
-        static bool IsData(Type t) => t.IsSerializable && !typeof(Delegate).IsAssignableFrom(t) && t.Namespace?.StartsWith("System") != true;
+        static bool IsData(Type t) => t.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(t) && t.Namespace?.StartsWith("System") != true;
 
         static bool Copyable(Type t) =>
             t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t) ||

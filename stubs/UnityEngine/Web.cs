@@ -90,7 +90,12 @@ namespace UnityEngine.Networking
 
         public bool removeFileOnAbort { get; set; }
 
-        internal override Stream Open() => _file = new FileStream(_path, _append ? FileMode.Append : FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+        // Unity creates the file's missing folders (AdMovieUpdater relies on it).
+        internal override Stream Open()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(_path));
+            return _file = new FileStream(_path, _append ? FileMode.Append : FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+        }
 
         internal override void Close(bool success)
         {

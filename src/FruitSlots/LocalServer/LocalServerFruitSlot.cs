@@ -22,7 +22,8 @@ namespace FruitSlots.LocalServer
     public class LocalServerFruitSlot : AGameLocalServer
     {
         private DateTime _startTime;
-        private PFruitSlotStates _states;
+        private PInstantFruitSlotStates _states;
+        private long _nextTime;
 
         private ulong _stateIndexLast = 100;
         private ulong _betIdLast = 1000;
@@ -70,7 +71,7 @@ namespace FruitSlots.LocalServer
             new() { Index = 23, Symbol = 1, Multi = 10 }
         };
 
-        private PFruitSlotInfo _info = new PFruitSlotInfo
+        private PInstantFruitSlotInfo _info = new PInstantFruitSlotInfo
         {
             Bet = 100,
             Language = "en",
@@ -79,30 +80,29 @@ namespace FruitSlots.LocalServer
 
         public override PClientResponse RequestHandle(PClientRequest request)
         {
-            if (request == null || (request.FruitSlots == null && request.Double == null))
+            if (request == null || (request.InstantFruitSlot == null && request.Double == null))
             {
                 throw new NullReferenceException("Request null");
             }
 
             var response = new PClientResponse();
-            response.FruitSlots = new PFruitSlotGameResponse();
-            response.FruitSlots.Status = PFruitSlotsStatus.PFruitSlotStatusOk;
-            if (request.FruitSlots != null)
+            response.InstantFruitSlot = new PInstantFruitSlotGameResponse();
+            response.InstantFruitSlot.Status = PInstantFruitSlotsStatus.Ok;
+            if (request.InstantFruitSlot != null)
             {
-                if (request.FruitSlots.Info != null)
+                if (request.InstantFruitSlot.Info != null)
                 {
-                    InsertInfo(response.FruitSlots);
+                    InsertInfo(response.InstantFruitSlot);
                 }
 
-                if (request.FruitSlots.PlaceBet != null)
+                foreach (var bet in request.InstantFruitSlot.PlaceBet)
                 {
-                    PlaceBet(request.FruitSlots.PlaceBet);
+                    PlaceBet(bet);
+                    _nextTime = 0; // instant game: the state with the placed bets is played at once
                 }
 
-                if (request.FruitSlots.CancelBet != null)
-                {
-                    CancelBet(request.FruitSlots.CancelBet);
-                }
+                // the instant protocol has no CancelBet; Update closes the state now if bets were placed
+                Update();
             }
 
             if (request.Double != null)
@@ -111,37 +111,37 @@ namespace FruitSlots.LocalServer
             }
 
             response.Balances.AddRange(Balances.Balances.LoadAllData().Values);
-            response.FruitSlots.States = _states;
+            response.InstantFruitSlot.States = _states;
             return response;
         }
 
-        public void InsertInfo(PFruitSlotGameResponse response)
+        public void InsertInfo(PInstantFruitSlotGameResponse response)
         {
             response.Info = _info;
         }
 
-        public void PlaceBet(PFruitSlotBet bet)
+        public void PlaceBet(PInstantFruitSlotBet bet)
         {
             var userBalance = Balances.Balances.LoadData(bet.PlaceId);
             bet.TotalBet = (uint)bet.Places.Sum(p => p.BetCount * _states.CurrentState.BetValue);
             // if balance has a double bet, then throw exception
             if (_states.CurrentState.Bets.Any(b => b.PlaceId == bet.PlaceId))
             {
-                throw new GameTcpException<PFruitSlotsStatus>(PFruitSlotsStatus.PFruitSlotStatusMoreOneBet,
+                throw new GameTcpException<PInstantFruitSlotsStatus>(PInstantFruitSlotsStatus.MoreOneBet,
                     "DOUBLE BET INCORRECT"); // double bet
             }
 
             // if the bet value is empty, then throw exception
             if (bet.TotalBet == 0)
             {
-                throw new GameTcpException<PFruitSlotsStatus>(PFruitSlotsStatus.PFruitSlotStatusNotFoundBet,
+                throw new GameTcpException<PInstantFruitSlotsStatus>(PInstantFruitSlotsStatus.NotFoundBet,
                     "BET NOT FOUND IN PLACES"); // bet not found
             }
 
             // if the player does not have enough balance for the bet - throw an exception
             if (userBalance.Value < bet.TotalBet)
             {
-                throw new GameTcpException<PFruitSlotsStatus>(PFruitSlotsStatus.PFruitSlotStatusInsufficientBalance,
+                throw new GameTcpException<PInstantFruitSlotsStatus>(PInstantFruitSlotsStatus.InsufficientBalance,
                     "NOT BALANCE"); // not balance
             }
 
@@ -162,7 +162,7 @@ namespace FruitSlots.LocalServer
                     $"BET NOT FOUND IN STATE {_states.CurrentState.Id}");
             }
 
-            PFruitSlotBet findBet = null;
+            PInstantFruitSlotBet findBet = null;
             for (var index = 0; index < _states.CurrentState.Bets.Count; index++)
             {
                 if (_states.CurrentState.Bets[index].Id == bet.Id)
@@ -224,22 +224,16 @@ namespace FruitSlots.LocalServer
             base.Awake();
 
             _startTime = DateTime.Now;
-            _states = new PFruitSlotStates
+            _states = new PInstantFruitSlotStates
             {
                 PrevState = GetNewState(),
                 CurrentState = GetNewState()
             };
-            _states.PrevState.NextTime = _states.CurrentState.StartTime;
-            _states.PrevState.StartTime = _states.CurrentState.StartTime - TimeCycle;
         }
 
         private void Update()
         {
-            
-            _states.PrevState.CurrentTime = GetNowTimeMs();
-            _states.CurrentState.CurrentTime =  GetNowTimeMs();
-
-            if (_states.CurrentState.CurrentTime >= _states.CurrentState.NextTime)
+            if (GetNowTimeMs() >= _nextTime)
             {
                 // CALC WIN INFO
                 InsertWinToState(_states.CurrentState);
@@ -252,19 +246,16 @@ namespace FruitSlots.LocalServer
 
         private long GetNowTimeMs() => (long)(DateTime.Now - _startTime).TotalMilliseconds;
 
-        private PFruitSlotState GetNewState()
+        private PInstantFruitSlotState GetNewState()
         {
-            var state = new PFruitSlotState();
+            var state = new PInstantFruitSlotState();
             state.Id = _stateIndexLast++;
-            state.StartTime = GetNowTimeMs();
-            state.CurrentTime = state.StartTime;
-            state.NextTime = state.CurrentTime + TimeCycle;
-            state.GameState = PEventGameState.Bet;
+            _nextTime = GetNowTimeMs() + TimeCycle; // the instant state has no time fields
             state.BetValue = 100;
             return state;
         }
 
-        private void InsertWinToState(PFruitSlotState state)
+        private void InsertWinToState(PInstantFruitSlotState state)
         {
             var winSectors = new List<uint>()
             {

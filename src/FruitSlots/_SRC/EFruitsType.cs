@@ -1,17 +1,17 @@
 namespace FruitSlots._SRC
 {
-    // The value is the bet/sector Symbol of the protocol (SPBetReadyFruit sends sector - 1: Cherry 0 .. Bar 7,
-    // as LocalServerFruitSlot's sector table pays them); Reels' table adds 8 and 9 for the two lucky sectors.
+    // The value is the fruit's number in Reels' sector table; the protocol's Symbol is another numbering
+    // (AStatePlayerBaseFruit maps Cherry..Bar to sectors 1..8, Symbol = sector - 1). 8 and 9 are the lucky sectors.
     public enum EFruitsType
     {
-        Cherry = 0,
-        Orange = 1,
-        Banana = 2,
-        Bell = 3,
-        Watermelon = 4,
-        Grapes = 5,
-        Triple = 6,
-        Bar = 7,
+        Triple = 0,
+        Banana = 1,
+        Bar = 2,
+        Cherry = 3,
+        Grapes = 4,
+        Orange = 5,
+        Watermelon = 6,
+        Bell = 7,
         LuckyBlue = 8,
         LuckyPurple = 9,
     }

@@ -1,0 +1,198 @@
+using Coffee.UIExtensions;
+using RocketGame;
+using RocketGame.Drop;
+using RocketGame.FsmMain;
+using RocketGame.FsmPlayer;
+using RocketGame.Preparing;
+using RocketGame.Tools;
+using RocketGame.UI;
+using RocketGame.UI.Jp;
+using RocketGame.UI.Players;
+using RocketGame.UI.State;
+using SolreTec.Common.Device;
+using SolreTec.Common.GameComponents.Colors;
+using SolreTec.Common.GameComponents.GameEvent.Popup;
+using SolreTec.Common.Tools.Indexing;
+using SolreTec.RocketGame.InternalRocket;
+using SolreTec.SingleGameCommon.Players;
+using UnityEngine;
+using UnityEngine.UI;
+using ZalmeNo.Tools.Anims;
+using ZalmeNo.Tools.Lists;
+using ZalmeNo.Tools.TextLang;
+using static Start.Kit;
+
+namespace Start
+{
+    // GAME_Rocket: the game main and its updater, the in-process server, the devices, the seats and the table views.
+    public static class RocketScene
+    {
+        public static void Build()
+        {
+            var prefabs = Root("Prefabs");
+
+            var texts = Root("TextSystem");
+            Add<InitTextSystem>(texts);
+
+            var main = Root("RocketGame");
+            Add<RocketGameMain>(main);
+            Add<RocketGameUpdater>(main);
+            Add<RocketGameClientRegister>(main);
+            Add<RocketRestartEventController>(main);
+            Add<BotsEvents>(main);
+
+            var server = Root("LocalServerRocket");
+            if (SystemScenes.LocalServer)
+                Add<LocalServerRocket>(server);
+
+            var devices = Root("Devices");
+            Add<DevicePlatformSelector>(devices);
+
+            var canvas = Root("Canvas");
+            canvas.AddComponent<RectTransform>();
+            Table(canvas, prefabs);
+            Add<PlayerList>("PlayerList", canvas, "_disconnectedAllDevices", Go("NoPlayers", canvas), "_proto", Seat(prefabs));
+            Jackpots(canvas, prefabs);
+            Drops(canvas, prefabs);
+            SystemScenes.Branding(canvas);
+
+            foreach (var root in new[] { texts, main, server, devices, canvas })
+                root.SetActive(true);
+        }
+
+        private static void Table(GameObject canvas, GameObject prefabs)
+        {
+            var kf = Go("MainKf", canvas);
+            Add<MainKf>(kf, "_tbKf", Text("Kf", kf), "_changePosWithStatus", Anim(kf), "_openKf", Anim(kf));
+
+            var status = Go("KfStatus", canvas);
+            Add<KfStatus>(status, "gradients", new[] { Go("Good", status), Go("Awesome", status), Go("Outstanding", status) },
+                "tLabel", Text("Level", status), "upStateAnim", Anim(status));
+
+            var bet = Go("BetTimer", canvas);
+            Add<RocketBetStateTimer>(bet, "timer", Timer(bet), "open", Anim(bet), "close", Anim(bet), "alpha", bet.AddComponent<CanvasGroup>());
+
+            var item = Go("HistoryItem", prefabs);
+            var history = Add<HistoryItemTmp>(item, "iBg", item.AddComponent<Image>(), "open", Anim(item), "tValue", Text("Value", item));
+            Fill(history, "datas", 4);
+            var mask = Go("History", canvas);
+            Add<HistoryListAnim>("Items", mask, "proto", history, "rtMask", mask.GetComponent<RectTransform>());
+
+            var bots = Go("Bots", canvas);
+            Add<BotListPool>(bots, "itemPrefab", Bot(prefabs), "parent", bots.transform, "_anchor", Go("Anchor", bots).GetComponent<RectTransform>(), "_yDown", true);
+        }
+
+        private static RocketPlayerMain Seat(GameObject prefabs)
+        {
+            var seat = Go("Player", prefabs);
+            var view = Go("View", seat);
+            Add<UIIndexedTMPDataBind>(Text("Status", view).gameObject, "field", "Status");
+            var balance = Text("Balance", view);
+            Add<TextMPCacheSetter>(balance.gameObject);
+            var error = Go("Error", view);
+            var rocketPlayer = Add<RocketPlayer>(view,
+                "tBalance", balance.GetComponent<TextMPCacheSetter>(),
+                "tBalanceAnim", Add<RocketTextAnimCounterMP>(balance.gameObject, "text", balance),
+                "tBet", Text("Bet", view), "tKf", Text("Kf", view), "tWin", Text("Win", view),
+                "goError", error, "tError", Text("Text", error),
+                "timer", SeatTimer(view),
+                "inputAnim", Add<RocketPlayerInputAnim>(Go("Input", view), "anim", Anim(view)),
+                "popups", Add<PlayerPopupController>("Popups", view),
+                "winAnimRings", Go("Rings", view).AddComponent<Animator>(),
+                "_animBalanceBack", Anim(view), "_animBetBack", Anim(view));
+            Add<PlayerAnchor>("Anchor", view);
+
+            var borders = new RocketPlayerBorders();
+            Set(borders, "_glowLeft", Go("GlowLeft", view));
+            Set(borders, "_glowRight", Go("GlowRight", view));
+            Set(borders, "_borderLeft", Go("BorderLeft", view).GetComponent<RectTransform>());
+            Set(borders, "_borderRight", Go("BorderRight", view).GetComponent<RectTransform>());
+            Set(rocketPlayer, "_playerBorders", borders);
+
+            var unplugged = Go("Unplugged", seat);
+            var disconnect = new PlayerDisconnectMessage();
+            Set(disconnect, "_disconnectMessage", unplugged);
+            Set(disconnect, "_tDisconnectMessage", Text("Text", unplugged));
+            return Add<RocketPlayerMain>(seat, "_rocketPlayer", rocketPlayer, "_disconnectMessage", disconnect);
+        }
+
+        private static RocketPlayerTimer SeatTimer(GameObject view)
+        {
+            var go = Go("Timer", view);
+            var text = Text("Text", go);
+            return Add<RocketPlayerTimer>(go, "textTimer", text, "timer", Timer(go, text), "open", Anim(go), "close", Anim(go),
+                "changeState", Anim(go), "bg", go.AddComponent<Image>());
+        }
+
+        private static SimpleTimer Timer(GameObject parent, TMPro.TMP_Text text = null) =>
+            Add<SimpleTimer>(parent, "textTimer", text ?? Text("Timer", parent), "Format", "{0}");
+
+        private static GameObject Bot(GameObject prefabs)
+        {
+            var bot = Go("Bot", prefabs);
+            Add<RectMoveableComponent>(bot, "_timeAnim", 0.3f);
+            Add<BotRocket>(bot, "_win", BotColors(), "_play", BotColors(), "_tStatus", Text("Status", bot), "_tValue", Text("Value", bot),
+                "_tName", Text("Name", bot), "_iPlace", bot.AddComponent<Image>(), "_iBg", Go("Bg", bot).AddComponent<Image>(),
+                "_iGlow", Go("Glow", bot).AddComponent<Image>());
+            return bot;
+        }
+
+        private static BotHistoryViewStateCollections BotColors()
+        {
+            var colors = new BotHistoryViewStateCollections();
+            foreach (var field in new[] { "_bg", "_place", "_glow" })
+                Set(colors, field, Asset<PlayerColorSpriteCollection>());
+            Set(colors, "_nameColor", Asset<PlayerColorCollection>());
+            Set(colors, "_titleMaterial", Asset<PlayerColorMaterialCollection>());
+            return colors;
+        }
+
+        private static void Jackpots(GameObject canvas, GameObject prefabs)
+        {
+            var item = Go("Jackpot", prefabs);
+            Add<JackpotItem>(item, "_simpleView", JackpotView("Simple", item), "_globalView", JackpotView("Global", item),
+                "_layoutElement", item.AddComponent<LayoutElement>(), "_sortingGroup", item.AddComponent<Canvas>());
+
+            var bar = Go("JackpotBar", canvas);
+            Add<JackpotBar>(bar, "itemPrefab", item, "parent", bar.transform, "_emptySpaceForCenter", Go("Center", bar).GetComponent<RectTransform>());
+        }
+
+        private static JackpotItemView JackpotView(string name, GameObject item)
+        {
+            var view = Go(name, item);
+            return Add<JackpotItemView>(view, "_tName", Text("Name", view), "_tValue", Text("Value", view), "_minBet", Text("MinBet", view),
+                "_glowAnim", Anim(view), "_size", new Vector2(200, 80));
+        }
+
+        private static void Drops(GameObject canvas, GameObject prefabs)
+        {
+            var vfx = Go("UfoValue", prefabs);
+            Add<UFODropVFX>(vfx, "_valueText", Text("Value", vfx), "_anima", Add<AxScriptableAnim>(vfx), "_blowPS", vfx.AddComponent<ParticleSystem>());
+            var pool = Go("UfoValues", canvas);
+            Add<UFOVFXPool>(pool, "prefab", vfx.GetComponent<UFODropVFX>(), "parent", pool.transform);
+
+            var ufo = Go("UFO", canvas);
+            ufo.SetActive(false);
+            var ship = Go("Ship", ufo);
+            var drop = Add<UFODrop>(ufo, "ValueText", Text("Value", ufo), "TextFlare", Go("Flare", ufo).transform,
+                "RayImage", Go("Ray", ship).AddComponent<Image>(), "StarsPS", Go("Stars", ship).AddComponent<UIParticle>(),
+                "CoinsPS", Go("Coins", ship).AddComponent<UIParticle>(), "VFXPool", pool.GetComponent<UFOVFXPool>());
+            Add<CommunityJackpotView>("CommunityJackpot", canvas, "UFO", drop);
+
+            var man = Go("Man", prefabs);
+            Add<RocketDrop>(man, "tValue", Text("Value", man), "closeAnim", Anim(man), "rotateAnim", Anim(man), "moveTime", 1f,
+                "scaleAnimDelay", 0.8f, "bezier", Go("Bezier", man).transform);
+            var player = Go("PlayerMan", prefabs);
+            var win = Text("Win", player);
+            Add<RocketDropPlayer>(player, "tWin", Add<RocketTextAnimCounterMP>(win.gameObject, "text", win), "playerIcon", player.AddComponent<Image>(),
+                "colors", Asset<PlayerColorSpriteCollection>(), "scaledObj", player.transform, "bezierR", Go("BezierR", player).transform,
+                "bezierL", Go("BezierL", player).transform, "animWinIdle", Anim(player), "rotateAnim", Anim(player),
+                "_coinsEffect", player.AddComponent<ParticleSystem>());
+
+            var drops = Go("Drops", canvas);
+            Add<RocketDropSystem>(drops, "botSkins", new[] { man.GetComponent<RocketDrop>() }, "playerSkins", new[] { player.GetComponent<RocketDropPlayer>() },
+                "manPlayerContainer", Go("Players", drops).transform, "manContainer", Go("Others", drops).transform,
+                "manDropPoint", Go("DropPoint", drops).transform, "anchorOtherDrops", Go("OthersAnchor", drops).transform);
+        }
+    }
+}
