@@ -22,9 +22,9 @@ namespace Start
         public static int Main(string[] args)
         {
             args = args.Length == 0 || args[0].StartsWith("--") ? new[] { "Boot" }.Concat(args).ToArray() : args;
-            if (args.Length == 0)
+            if (!Scenes.All.ContainsKey(args[0]))
             {
-                Console.WriteLine($"usage: start SCENE [--data=DIR] [program flags]; scenes: {string.Join(", ", Scenes.All.Keys)}");
+                Console.WriteLine($"usage: start [SCENE] [--data=DIR] [program flags]; scenes: {string.Join(", ", Scenes.All.Keys)}");
                 return 1;
             }
 
@@ -49,6 +49,7 @@ namespace Start
 
             new Thread(ReadInput) { IsBackground = true }.Start();
             Run();
+            Environment.Exit(0); // the player ends with its threads (AxTcpClient's reader is a foreground one)
             return 0;
         }
 

@@ -54,7 +54,7 @@ namespace ZalmeNo
 
     public class ServerDataConnection
     {
-        public const int DefaultPortTcp = 7777;
+        public static int DefaultPortTcp = 7777;
 
         public ServerDataConnection(string ip)
         {

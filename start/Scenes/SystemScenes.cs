@@ -157,7 +157,7 @@ namespace Start
             Activate(main, canvas);
         }
 
-        // The ad banner (downloaded video, shown in the Bet phase) and the logo (downloaded image) of a game scene's canvas.
+        // The ad banner (downloaded video, shown in the Bet phase) and the logo (downloaded image) on GAME_Rocket's canvas.
         public static void Branding(GameObject canvas)
         {
             var banner = Go("AdBanner", canvas);
@@ -195,9 +195,13 @@ namespace Start
         private static IEnumerable<Transform> Tree(Transform t) =>
             new[] { t }.Concat(Enumerable.Range(0, t.childCount).SelectMany(i => Tree(t.GetChild(i))));
 
-        // A canvas root with what every system scene shows: the selected game's look, the logo, the version and the clock.
+        // A canvas root with what every system scene shows: the selected game's look, the logo, the version and the clock
+        // (and the texts, for a start straight into the scene).
         private static GameObject Canvas(string name)
         {
+            var texts = Root("TextSystem");
+            Add<InitTextSystem>(texts);
+            texts.SetActive(true);
             var canvas = Root(name);
             canvas.AddComponent<RectTransform>();
             var prefabs = Root("Prefabs");

@@ -75,27 +75,23 @@ namespace UnityEngine.Networking
     public sealed class DownloadHandlerFile : DownloadHandler
     {
         readonly string _path;
-        readonly bool _append;
         FileStream _file;
 
         public DownloadHandlerFile(string path) : this(path, false)
         {
         }
 
+        // Unity creates the file, and its missing folders, with the handler (ClientUpdater and AdMovieUpdater rely on it).
         public DownloadHandlerFile(string path, bool append)
         {
             _path = path;
-            _append = append;
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            _file = new FileStream(path, append ? FileMode.Append : FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
         }
 
         public bool removeFileOnAbort { get; set; }
 
-        // Unity creates the file's missing folders (AdMovieUpdater relies on it).
-        internal override Stream Open()
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(_path));
-            return _file = new FileStream(_path, _append ? FileMode.Append : FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
-        }
+        internal override Stream Open() => _file;
 
         internal override void Close(bool success)
         {

@@ -369,7 +369,7 @@ namespace SolreTec.Common.SystemSrc.Updater
 
         private string GetUpdateEventName(string prefix)
         {
-            return $"{prefix}_{_updateInfo.Version}_{_startUpdateTime:yyyy.MM.dd_HH.mm.ss}";
+            return $"{prefix}_{_updateInfo?.Version}_{_startUpdateTime:yyyy.MM.dd_HH.mm.ss}";
         }
     }
 
