@@ -187,7 +187,8 @@ namespace Servers
             if (request.Info != null)
                 response.Info = new PPilotInfo
                 {
-                    Language = _settings.Language, ValueFormat = ValueFormat, BannerUrl = FileUrl(_settings.Banner), LogoUrl = FileUrl(_settings.Logo)
+                    Language = _settings.Language, ValueFormat = ValueFormat, BannerUrl = FileUrl(_settings.Banner), LogoUrl = FileUrl(_settings.Logo),
+                    Bets = { _settings.Bets }
                 };
             if (request.Bet != null)
             {

@@ -21,6 +21,7 @@ namespace Servers
         public bool Link = true;
         public Dictionary<string, string> Hosts = new Dictionary<string, string>();
         public ulong Balance = 100000;
+        public List<uint> Bets = new List<uint> { 100, 200, 500, 1000, 2000, 5000, 10000 };
         public string Currency = "KES";
         public string Language = "en";
         public string Banner = "banner.mp4";
@@ -54,6 +55,7 @@ namespace Servers
                             .ToDictionary(h => h[0].ToLowerInvariant(), h => h.Length > 1 ? h[1] : "127.0.0.1");
                         break;
                     case "--balance": s.Balance = ulong.Parse(value); break;
+                    case "--bets": s.Bets = value.Split(',').Select(uint.Parse).ToList(); break;
                     case "--currency": s.Currency = value; break;
                     case "--lang": s.Language = value; break;
                     case "--banner": s.Banner = value; break;
@@ -105,7 +107,7 @@ namespace Servers
             {
                 Console.Error.WriteLine(e.Message + "\nflags: --game-port=7777 --wifi-port=8081 --files-port=8090 --dns-port=5300 "
                     + "--files=files --pin=PIN --wifi=Name:80,Name2:45 --wifi-password=P --link=1|0 --hosts=name[=ip],... "
-                    + "--balance=100000 --currency=KES --lang=en --banner=banner.mp4 --logo=logo.png --gzip=BYTES");
+                    + "--balance=100000 --bets=100,200,... --currency=KES --lang=en --banner=banner.mp4 --logo=logo.png --gzip=BYTES");
                 return 2;
             }
             var stop = new ManualResetEventSlim();
