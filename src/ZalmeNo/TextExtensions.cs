@@ -1,6 +1,5 @@
 /*
  * A text key localized in extension form: "key".TextLocalization(args) is Text.Get(key, args).
- * (The per-player field name int.Field is SolreTec.CommonUtils.Field itself.)
  */
 namespace ZalmeNo
 {
