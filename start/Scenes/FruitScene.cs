@@ -76,8 +76,8 @@ namespace Start
             var data = new ReelSectorData[10];
             for (var i = 0; i < data.Length; i++)
                 Set(data[i] = new ReelSectorData(), "_type", (EFruitsType)i);
-            var config = Asset<SectorConfig>();
-            var icons = Asset<PlayerColorSpriteCollection>();
+            var config = ScriptableObject.CreateInstance<SectorConfig>();
+            var icons = ScriptableObject.CreateInstance<PlayerColorSpriteCollection>();
 
             var sectors = new ReelSector[24];
             for (var i = 0; i < sectors.Length; i++)

@@ -9,7 +9,7 @@ using ZalmeNo.Tools.Anims.VFX;
 
 namespace Start
 {
-    // What a scene file gives the components: objects, serialized values and Unity's defaults for unset fields.
+    // What a scene file gives the components: objects and serialized values.
     public static class Kit
     {
         private const BindingFlags Flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
@@ -33,7 +33,6 @@ namespace Start
         public static T Add<T>(GameObject go, params object[] fields) where T : Component
         {
             var c = go.AddComponent<T>();
-            Blank(c, 0);
             for (var i = 0; i < fields.Length; i += 2)
                 Set(c, (string)fields[i], fields[i + 1]);
             return c;
@@ -45,15 +44,6 @@ namespace Start
         public static TextMeshProUGUI Text(string name, GameObject parent) => Add<TextMeshProUGUI>(name, parent);
 
         public static LandeDex Anim(GameObject go) => Add<LandeDexGameObjects>(go);
-
-        // A ScriptableObject asset with nothing set; the engine calls its Awake on creation.
-        public static T Asset<T>() where T : ScriptableObject
-        {
-            var asset = ScriptableObject.CreateInstance<T>();
-            Blank(asset, 0);
-            typeof(T).GetMethod("Awake", Flags)?.Invoke(asset, null);
-            return asset;
-        }
 
         // A serialized list or array field with count blank entries (for element types the start can't name).
         public static IList Fill(object target, string field, int count)
@@ -92,7 +82,7 @@ namespace Start
             return null;
         }
 
-        // Unity's serializer leaves no serialized field null: lists and arrays come empty, serializable classes new.
+        // A blank entry: Unity's serializer leaves no serialized field null (lists and arrays empty, serializable classes new).
         private static void Blank(object obj, int depth)
         {
             for (var type = obj.GetType(); type != null && type.Assembly != typeof(GameObject).Assembly; type = type.BaseType)

@@ -141,9 +141,9 @@ namespace Start
         {
             var colors = new BotHistoryViewStateCollections();
             foreach (var field in new[] { "_bg", "_place", "_glow" })
-                Set(colors, field, Asset<PlayerColorSpriteCollection>());
-            Set(colors, "_nameColor", Asset<PlayerColorCollection>());
-            Set(colors, "_titleMaterial", Asset<PlayerColorMaterialCollection>());
+                Set(colors, field, ScriptableObject.CreateInstance<PlayerColorSpriteCollection>());
+            Set(colors, "_nameColor", ScriptableObject.CreateInstance<PlayerColorCollection>());
+            Set(colors, "_titleMaterial", ScriptableObject.CreateInstance<PlayerColorMaterialCollection>());
             return colors;
         }
 
@@ -185,7 +185,7 @@ namespace Start
             var player = Go("PlayerMan", prefabs);
             var win = Text("Win", player);
             Add<RocketDropPlayer>(player, "tWin", Add<RocketTextAnimCounterMP>(win.gameObject, "text", win), "playerIcon", player.AddComponent<Image>(),
-                "colors", Asset<PlayerColorSpriteCollection>(), "scaledObj", player.transform, "bezierR", Go("BezierR", player).transform,
+                "colors", ScriptableObject.CreateInstance<PlayerColorSpriteCollection>(), "scaledObj", player.transform, "bezierR", Go("BezierR", player).transform,
                 "bezierL", Go("BezierL", player).transform, "animWinIdle", Anim(player), "rotateAnim", Anim(player),
                 "_coinsEffect", player.AddComponent<ParticleSystem>());
 

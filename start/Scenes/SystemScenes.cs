@@ -212,7 +212,7 @@ namespace Start
                 Label("Title", look, type.ToString());
                 items.Add(new GamePrefabData(type, look));
             }
-            var collection = Asset<GamePrefabCollection>();
+            var collection = ScriptableObject.CreateInstance<GamePrefabCollection>();
             Set(collection, "_items", items);
             var container = Go("GameLook", canvas);
             Add<SystemScenesInitializer>(container, "_gamePrefabCollection", collection, "_container", container.transform);
