@@ -1,7 +1,6 @@
 /*
  * Small helpers, usable as extensions or as static calls: colour and vector component setters,
- * ForEach over any sequence, a kf in the server's units (hundredths), a SmartFormat call with
- * value and currency, and a union of two field dictionaries.
+ * ForEach over any sequence, a kf in the server's units (hundredths), and a union of two field dictionaries.
  */
 using System;
 using System.Collections.Generic;
@@ -24,7 +23,6 @@ namespace ZalmeNo.Utils
         }
 
         public static ulong KfSrv(this float kf) => (ulong) Math.Round(kf * 100);
-
     }
 
     public static class DictionaryHelper
