@@ -6,6 +6,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using SolreTec;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -29,11 +30,14 @@ namespace Start
             }
 
             var data = "./data";
+            var game = EGameType.Rocket;
             var flags = new List<string> { Environment.GetCommandLineArgs()[0] };
             foreach (var arg in args.Skip(1))
             {
                 if (arg.StartsWith("--data="))
                     data = arg.Substring("--data=".Length);
+                else if (arg.StartsWith("--game=") && Enum.TryParse(arg.Substring("--game=".Length), out EGameType type))
+                    game = type;
                 else
                     flags.Add(arg);
             }
@@ -45,12 +49,20 @@ namespace Start
             ZalmeNo.Log.Info($"Start: scene {args[0]}, data {Host.DataFolder}, flags [{string.Join(" ", flags.Skip(1))}]");
 
             Scenes.Register();
-            SceneManager.LoadScene(args[0]);
+            Load(args[0], game);
 
             new Thread(ReadInput) { IsBackground = true }.Start();
             Run();
             Environment.Exit(0); // the player ends with its threads (AxTcpClient's reader is a foreground one)
             return 0;
+        }
+
+        // The build's game (Cfg.GameCfg.GameType, the game the launch path and the reloads load): the game of the scene
+        // given, else the --game= option; then the scene.
+        public static void Load(string scene, EGameType game = EGameType.Rocket)
+        {
+            ZalmeNo.Cfg.GameCfg.GameType = Scenes.Games.TryGetValue(scene, out var type) ? type : game;
+            SceneManager.LoadScene(scene);
         }
 
         // Puts the build's Game_Data (shipped beside the start) into Application.dataPath, as a player build has it.

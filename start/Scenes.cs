@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using SolreTec;
 using UnityEngine;
 
 namespace Start
@@ -19,6 +20,12 @@ namespace Start
             { "Disconnect", SystemScenes.Disconnect },
             { "UnderConstruction", SystemScenes.UnderConstruction },
             { "Update", SystemScenes.Update },
+        };
+
+        public static readonly Dictionary<string, EGameType> Games = new Dictionary<string, EGameType>
+        {
+            { "GAME_Rocket", EGameType.Rocket },
+            { "GAME_FruitsSlot", EGameType.FruitsSlot },
         };
 
         public static void Register()

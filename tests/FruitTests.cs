@@ -24,6 +24,7 @@ namespace Tests
     {
         private readonly List<EFruitGameStatus> _statuses = new List<EFruitGameStatus>();
         private readonly List<int> _timer = new List<int>();
+        private readonly string _data = Path.Combine(Path.GetTempPath(), "fruittests-" + Guid.NewGuid().ToString("N"));
 
         // The server's draws: the first number under 51 keeps the lucky sector out, the second is the winning sector.
         private sealed class Draws : System.Random
@@ -38,11 +39,13 @@ namespace Tests
         private LocalServerFruitSlot Boot(int sector, params ulong[] balances)
         {
             Host.Reset();
-            Host.DataFolder = Path.Combine(Path.GetTempPath(), "fruittests-" + Guid.NewGuid().ToString("N"));
+            Settings.GlobalModel = new ZalmeNo.Model.SimpleModel();
+            Settings.Model = Settings.GlobalModel;
+            Host.DataFolder = _data;
             Host.CommandLine = new[] { "x", "--test_devices" };
             DevicePlatformSelector.alreadyInit = false;
             Start.Scenes.Register();
-            SceneManager.LoadScene("GAME_FruitsSlot");
+            Start.Program.Load("GAME_FruitsSlot");
             Host.Frame(0.05f);
 
             var server = (LocalServerFruitSlot)GameClient.Instance.LocalServer;
@@ -52,7 +55,7 @@ namespace Tests
 
             Settings.Model.EventManager.AddAction("OnGameStatusChanged", () => _statuses.Add(Settings.Model.Get("GameStatus", EFruitGameStatus.Unknown)));
             Settings.Model.EventManager.AddAction("OnRoundTimerTimeChanged", () => _timer.Add(Settings.Model.GetInt("RoundTimerTime")));
-            Until(() => Status == EFruitGameStatus.Bet, 30);
+            Until(() => Status == EFruitGameStatus.Bet, 60);
             return server;
         }
 
@@ -222,6 +225,19 @@ namespace Tests
             Assert.Equal(ZalmeNo.Text.Text.Get("app.error.balance"), Screen("View/Error/Text"));
             Assert.Equal(3, Get<Dictionary<EFruitsType, int>>("P1PlayerBets")[EFruitsType.Cherry]);
             Until(() => Get("P1PlayerStatus", EFruitPlayerStatus.Unknown) == EFruitPlayerStatus.Ready && !Get("P1ErrorVisible", false), 5);
+        }
+
+        [Fact]
+        public void ServerLanguageOtherThanTheSavedOneReloadsTheRunningGame()
+        {
+            Host.DataFolder = _data;
+            PlayerPrefs.SetString("Lang", "ru");
+            PlayerPrefs.Save();
+            Boot(1);
+
+            Assert.Equal("GAME_FruitsSlot", SceneManager.GetActiveScene().name);
+            Assert.Equal("GAME_FruitsSlot", Settings.GlobalModel.GetString("ReturnGameScene"));
+            Assert.Equal("en", PlayerPrefs.GetString("Lang"));
         }
     }
 }

@@ -42,7 +42,7 @@ namespace Tests
             Host.CommandLine = new[] { "start", "--test_devices" };
             Program.InstallData();
             Scenes.Register();
-            SceneManager.LoadScene("GAME_Rocket");
+            Program.Load("GAME_Rocket");
             // loading lasts at least 3 s of real time (SInit), so these frames keep to real time
             Until(() => !M.GetBool("LoadingWindow", true) && M.GetBool("DeviceAvailable"), 30, true);
         }

@@ -105,7 +105,7 @@ namespace Tests
                 typeof(WiFiApiClient).GetField("_restApiService", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(WiFiApiClient.Instance,
                     new RestApiService($"http://127.0.0.1:{_settings.WifiPort}/api/v1", new Dictionary<string, string> { { "Content-Type", "application/json" } }));
             });
-            SceneManager.LoadScene("Boot");
+            Start.Program.Load("Boot");
         }
 
         private static void Until(Func<bool> done, float seconds, string what)

@@ -9,6 +9,7 @@ using FruitSlots._SRC.Sectors;
 using FruitSlots.InternalFruit;
 using FruitSlots.LocalServer;
 using SolreTec.Common.Device;
+using SolreTec.Common.GameComponents;
 using SolreTec.Common.GameComponents.Colors;
 using SolreTec.SingleGameCommon.Players;
 using UnityEngine;
@@ -43,9 +44,11 @@ namespace Start
             Add<FruitSlotMain>(main);
             Add<FruitGameUpdater>(main);
             Add<FruitGameClientRegister>(main);
+            Add<RestartEventController>(main);
 
             var server = Root("LocalServerFruitSlot");
-            Add<LocalServerFruitSlot>(server);
+            if (SystemScenes.LocalServer)
+                Add<LocalServerFruitSlot>(server);
 
             var devices = Root("Devices");
             Add<DevicePlatformSelector>(devices);
