@@ -121,6 +121,7 @@ namespace Tests
         {
             [Enter] private void Enter() => Calls.Add("enter B");
             [One(0.3f)] private void Once() => Calls.Add("one B");
+            [Loop(0.2f)] private void Tick() => Calls.Add("loop B");
         }
 
         [Fact]
@@ -139,7 +140,7 @@ namespace Tests
             Assert.Equal(new[]
             {
                 "enter A", "t1", "loop A", "t2", "t3", "t4", "t5", "t6", "loop A", "t7", "t8", "t9",
-                "exit A", "enter B", "t10", "t11", "t12", "one B", "t13", "t14", "t15", "t16"
+                "exit A", "enter B", "t10", "t11", "loop B", "t12", "one B", "t13", "loop B", "t14", "t15", "loop B", "t16"
             }, Calls);
         }
 
@@ -150,6 +151,9 @@ namespace Tests
 
             [OnRefresh(0.3f, 0.1f)]
             private void Refresh() => Calls.Add("refresh");
+
+            [OnRefresh(0.5f)]
+            private void Later() => Calls.Add("later");
         }
 
         [Fact]
@@ -162,7 +166,7 @@ namespace Tests
                 Calls.Add($"f{i + 1}");
             }
 
-            Assert.Equal(new[] {"refresh", "f1", "f2", "delay", "f3", "refresh", "f4", "f5", "f6", "refresh", "f7", "f8"}, Calls);
+            Assert.Equal(new[] {"refresh", "f1", "f2", "delay", "f3", "refresh", "f4", "later", "f5", "f6", "refresh", "f7", "f8"}, Calls);
         }
 
         [Fact]

@@ -1,7 +1,8 @@
 /*
- * Method attributes read by the framework: the lifecycle marks that MonoBehaviourExt dispatches,
- * and [Bind] that ties a method to the model or FSM event of its name (or the name given).
- * [Model.Bind] is the same mark written through the Model holder.
+ * Method attributes read by the framework: the lifecycle marks that MonoBehaviourExt dispatches
+ * ([OnRefresh(period[, delay])] first runs after delay, one period unless given), and [Bind]
+ * that ties a method to the model or FSM event of its name (or the name given). [Model.Bind] is
+ * the same mark written through the Model holder.
  */
 using System;
 using ZalmeNo.Model;
@@ -37,7 +38,9 @@ namespace ZalmeNo.Base
     [AttributeUsage(AttributeTargets.Method)]
     public class OnRefreshAttribute : System.Attribute
     {
-        public OnRefreshAttribute(float period, float delay = 0)
+        public OnRefreshAttribute(float period) : this(period, period) { }
+
+        public OnRefreshAttribute(float period, float delay)
         {
             Period = period;
             Delay = delay;

@@ -30,7 +30,10 @@ namespace ZalmeNo.Base
             return path;
         }
 
-        protected void OnRefresh(Action action, float period = 0, float delay = 0) =>
+        // The first call comes after delay, one period unless given.
+        protected void OnRefresh(Action action, float period = 0) => OnRefresh(action, period, period);
+
+        protected void OnRefresh(Action action, float period, float delay) =>
             (_timers ??= new Timers()).Add(action, delay, period, true);
 
         protected void OnDelay(Action action, float delay) =>

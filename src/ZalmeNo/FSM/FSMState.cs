@@ -2,7 +2,8 @@
  * A state of an FSM and the attributes its methods carry. The name comes from the class's
  * [State]; its second argument false keeps changes into the state out of the log. [Enter] and
  * [Exit] run on entering and leaving, [Loop(period[, delay])] repeatedly while current (first
- * after delay), [One(delay)] once delay seconds after entering, [Bind] on FSM.Invoke.
+ * after delay, one period unless given), [One(delay)] once delay seconds after entering, [Bind]
+ * on FSM.Invoke.
  */
 using System;
 using System.Collections.Generic;
@@ -57,7 +58,9 @@ namespace ZalmeNo.FSM
     [AttributeUsage(AttributeTargets.Method)]
     public class LoopAttribute : System.Attribute
     {
-        public LoopAttribute(float period, float delay = 0)
+        public LoopAttribute(float period) : this(period, period) { }
+
+        public LoopAttribute(float period, float delay)
         {
             Period = period;
             Delay = delay;
