@@ -10,7 +10,7 @@ namespace SolreTec.Common.SystemSrc.CommonScenes.NetConnector.States
     {
         public override string WindowName => "NetSelectWifi";
 
-        [Loop(5, 0)]
+        [Loop(5)]
         void ScanWifi()
         {
             WiFiApiClient.Instance.ScanWiFiNetworks()
