@@ -146,6 +146,9 @@ namespace Start
                 case "click" when parts.Length > 1:
                     steps.Enqueue(() => { if (!SystemScenes.Click(line.Substring(6).Trim())) Console.WriteLine($"start: nothing to {line}"); });
                     return true;
+                case "type" when parts.Length > 2:
+                    steps.Enqueue(() => { if (!SystemScenes.Type(parts[1], string.Join(' ', parts.Skip(2)))) Console.WriteLine($"start: nothing to {line}"); });
+                    return true;
                 case "wait" when parts.Length == 2 && double.TryParse(parts[1], NumberStyles.Float, CultureInfo.InvariantCulture, out var seconds):
                     waitLeft = seconds;
                     return true;

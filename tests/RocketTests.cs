@@ -270,12 +270,24 @@ namespace Tests
         }
 
         [Fact]
-        public void JackpotBarShowsTheServersJackpots()
+        public void JackpotBarShowsTheServersJackpotsAndASeatsJackpotWinOpensItsPopup()
         {
             Until(() => M.GetList<PEventJackpot>("Jackpots")?.Count == 5 && Find("Canvas/JackpotBar").gameObject.activeSelf, 3);
             var names = Find("Canvas/JackpotBar").GetComponentsInChildren<RocketGame.UI.Jp.JackpotItem>()
                 .Select(i => i.GetComponentsInChildren<TMP_Text>().First(t => t.name == "Name").text);
             Assert.Equal(new[] { "GRAND", "MAJOR", "GLOBAL", "MINOR", "MINI" }, names);
+
+            // the server draws a jackpot for a won bet of its jackpot place at the crash
+            Kit.Set(Host.Roots.First(r => r.name == "LocalServerRocket").GetComponent<LocalServerRocket>(), "_jpPlace", 1);
+            SeatOneAtNextBet();
+            PlaceBet();
+            Until(() => P1Status == EPilotPlayerStateType.Play, 15);
+            Click(0);
+            var popup = Find("Canvas/PlayerList/Player(Clone)/View/Popups/Jackpot");
+            Until(() => popup.gameObject.activeInHierarchy, 20);
+            var jackpot = M.GetList<PEventJackpot>("Jackpots").Single(j => j.JackpotName == Text("Canvas/PlayerList/Player(Clone)/View/Popups/Jackpot/Title"));
+            Assert.Equal($"KES{jackpot.Border / 100:N2}", Text("Canvas/PlayerList/Player(Clone)/View/Popups/Jackpot/Value"));
+            Assert.True(M.GetBool("P1JackpotShow"));
         }
     }
 }

@@ -148,10 +148,13 @@ namespace Tests
             Boot("--launch", "--screen_settings");
             Until(() => Shown("Play"), 5, "the screen panel");
             Assert.True(Settings.GlobalModel.GetBool("FirstGameStart"));
+            Assert.True(Shown("1920x1080"));
+            Assert.True(SystemScenes.Click("1280x720"));
+            Assert.True(Shown("1280x720"));
             Assert.True(SystemScenes.Click("Play"));
             Until(() => Scene == "NetConnector", 5, "NetConnector after Play");
-            Assert.Contains("\"Width\":1920", File.ReadAllText(Path.Combine(_data, "screen.settings")));
-            Assert.Contains("width\tint\t1920", File.ReadAllText(Path.Combine(_data, "playerprefs.txt")));
+            Assert.Contains("\"Width\":1280", File.ReadAllText(Path.Combine(_data, "screen.settings")));
+            Assert.Contains("width\tint\t1280", File.ReadAllText(Path.Combine(_data, "playerprefs.txt")));
 
             Boot("--launch", "--screen_settings");
             var panel = false;
@@ -167,6 +170,7 @@ namespace Tests
         public void NetConnectorGoesOnOverWifiOrLinkAndShowsTheServiceDown()
         {
             _settings.Link = false;
+            _settings.WifiPassword = "secret";
             _settings.Networks = new List<KeyValuePair<string, int>> { new("Cafe", 45), new("Home", 80) };
             Servers(true);
             Boot("--launch");
@@ -176,6 +180,7 @@ namespace Tests
             Assert.Equal(new[] { "Home", "Cafe" }, Settings.Model.GetList<WiFiNetwork>("WifiList").Select(n => n.SSID));
             SystemScenes.Click("Home");
             Until(() => Shown("Connect"), 5, "the password window");
+            Assert.True(SystemScenes.Type("Password", "secret"));
             Press(KeyCode.Return);
             Until(() => Scene == "LauncherPin", 5, "LauncherPin over Wi-Fi");
 

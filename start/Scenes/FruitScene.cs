@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using FruitSlots._SRC;
+using FruitSlots._SRC.AdBanner;
 using FruitSlots._SRC.Data;
 using FruitSlots._SRC.Field;
 using FruitSlots._SRC.FSM_Fruit;
@@ -21,8 +22,9 @@ using static Start.Kit;
 
 namespace Start
 {
-    // GAME_FruitsSlot: the game main and its updater, the in-process server, the devices, the wheel, the table views and
-    // the seats. Blank texts mark what a picture would show (a selected sector, a lit reel, an open panel) for `screen`.
+    // GAME_FruitsSlot: the game main and its updater, the in-process server, the devices, the wheel, the table views, the
+    // seats and the ad banner. Blank texts mark what a picture would show (a selected sector, a lit reel, an open panel)
+    // for `screen`.
     public static class FruitScene
     {
         private const int Seats = 5;
@@ -60,6 +62,7 @@ namespace Start
             Table(canvas);
             var tooltips = Tooltips(canvas, stars);
             Add<PlayerList>("PlayerList", canvas, "_disconnectedAllDevices", Text("NoPlayers", canvas).gameObject, "_proto", Seat(prefabs, tooltips));
+            SystemScenes.Banner<AdBannerViewFruit>(canvas);
 
             foreach (var root in new[] { texts, main, server, devices, canvas })
                 root.SetActive(true);

@@ -1,8 +1,13 @@
+using System;
+using System.Collections.Generic;
+using BuildingSkin;
 using Coffee.UIExtensions;
 using RocketGame;
 using RocketGame.Drop;
 using RocketGame.FsmMain;
 using RocketGame.FsmPlayer;
+using RocketGame.PilotCommon.UI;
+using RocketGame.Popup;
 using RocketGame.Preparing;
 using RocketGame.Tools;
 using RocketGame.UI;
@@ -11,12 +16,14 @@ using RocketGame.UI.Players;
 using RocketGame.UI.State;
 using SolreTec.Common.Device;
 using SolreTec.Common.GameComponents.Colors;
+using SolreTec.Common.GameComponents.GameEvent;
 using SolreTec.Common.GameComponents.GameEvent.Popup;
 using SolreTec.Common.Tools.Indexing;
 using SolreTec.RocketGame.InternalRocket;
 using SolreTec.SingleGameCommon.Players;
 using UnityEngine;
 using UnityEngine.UI;
+using ZalmeNo;
 using ZalmeNo.Tools.Anims;
 using ZalmeNo.Tools.Lists;
 using ZalmeNo.Tools.TextLang;
@@ -24,7 +31,8 @@ using static Start.Kit;
 
 namespace Start
 {
-    // GAME_Rocket: the game main and its updater, the in-process server, the devices, the seats and the table views.
+    // GAME_Rocket: the game main and its updater, the in-process server, the devices, the seats, the table views, the
+    // operator's messages, the skins and the branding.
     public static class RocketScene
     {
         public static void Build()
@@ -54,6 +62,8 @@ namespace Start
             Add<PlayerList>("PlayerList", canvas, "_disconnectedAllDevices", Go("NoPlayers", canvas), "_proto", Seat(prefabs));
             Jackpots(canvas, prefabs);
             Drops(canvas, prefabs);
+            Messages(canvas);
+            Skins(canvas, prefabs);
             SystemScenes.Branding(canvas);
 
             foreach (var root in new[] { texts, main, server, devices, canvas })
@@ -97,7 +107,7 @@ namespace Start
                 "goError", error, "tError", Text("Text", error),
                 "timer", SeatTimer(view),
                 "inputAnim", Add<RocketPlayerInputAnim>(Go("Input", view), "anim", Anim(view)),
-                "popups", Add<PlayerPopupController>("Popups", view),
+                "popups", Popups(view),
                 "winAnimRings", Go("Rings", view).AddComponent<Animator>(),
                 "_animBalanceBack", Anim(view), "_animBetBack", Anim(view));
             Add<PlayerAnchor>("Anchor", view);
@@ -116,7 +126,21 @@ namespace Start
             return Add<RocketPlayerMain>(seat, "_rocketPlayer", rocketPlayer, "_disconnectMessage", disconnect);
         }
 
-        private static RocketPlayerTimer SeatTimer(GameObject view)
+        // A popup for each event kind the seat shows (RocketPlayer.PilotEvent): title and amount.
+        private static PlayerPopupController Popups(GameObject view)
+        {
+            var go = Go("Popups", view);
+            var popups = new List<APlayerPopup>();
+            foreach (EGameEventType type in Enum.GetValues(typeof(EGameEventType)))
+            {
+                var popup = Go(type.ToString(), go);
+                popups.Add(Add<PlayerScriptableAnimPopup>(popup, "popupType", type, "tTitle", Text("Title", popup), "tValue", Text("Value", popup),
+                    "openAnim", Anim(popup), "closeAnim", Anim(popup), "alphaEffect", popup.AddComponent<CanvasGroup>(), "timeAnim", 3f, "timeDisable", 0.5f));
+            }
+            return Add<PlayerPopupController>(go, "popups", popups);
+        }
+
+                private static RocketPlayerTimer SeatTimer(GameObject view)
         {
             var go = Go("Timer", view);
             var text = Text("Text", go);
@@ -190,9 +214,60 @@ namespace Start
                 "_coinsEffect", player.AddComponent<ParticleSystem>());
 
             var drops = Go("Drops", canvas);
-            Add<RocketDropSystem>(drops, "botSkins", new[] { man.GetComponent<RocketDrop>() }, "playerSkins", new[] { player.GetComponent<RocketDropPlayer>() },
+            // one drop per skin (RocketSkin 0 and 1), the same blank art
+            Add<RocketDropSystem>(drops, "botSkins", new[] { man.GetComponent<RocketDrop>(), man.GetComponent<RocketDrop>() },
+                "playerSkins", new[] { player.GetComponent<RocketDropPlayer>(), player.GetComponent<RocketDropPlayer>() },
                 "manPlayerContainer", Go("Players", drops).transform, "manContainer", Go("Others", drops).transform,
                 "manDropPoint", Go("DropPoint", drops).transform, "anchorOtherDrops", Go("OthersAnchor", drops).transform);
+        }
+
+        // The operator's messages (model Messages), shown in the Bet phase; Back is shown while there are messages.
+        private static void Messages(GameObject canvas)
+        {
+            var messages = Go("GameMessages", canvas);
+            var text = Text("Text", messages);
+            Add<GameMessages>(messages, "_tMessage", Add<TextSizeTools>(text.gameObject, "_text", text),
+                "_openAnim", Add<LandeDexGraphicTwoColor>(text.gameObject, "onlyAlpha", true, "colorEnd", Color.white),
+                "_closeAnim", Add<LandeDexGraphicTwoColor>(text.gameObject, "onlyAlpha", true, "colorStart", Color.white),
+                "_betStateAnim", Anim(messages), "_betStateAnimClose", Anim(messages), "_enableGo", new List<GameObject> { Go("Back", messages) });
+        }
+
+        // The skin builder and what it instantiates for skins 0 (rocket) and 1 (football, RocketDropPlayer's footballSkinIndex):
+        // the background and the rocket of the Bet phase with its skin builder, blank art with a label naming the part.
+        private static void Skins(GameObject canvas, GameObject prefabs)
+        {
+            var skins = Go("Skins", canvas);
+            var football = Background<FootBallBackGround>("FootBallBackground", prefabs);
+            Set(football, "_animator", Go("Animator", football.gameObject).AddComponent<Animator>());
+            Add<SkinBuilderManager>(skins, "_backGroundParent", Go("Background", skins).transform, "_rocketBetStateParent", Go("BetState", skins).transform,
+                "_mainSkinParent", Go("MainSkin", skins).transform,
+                "_backGrounds", new IBackGround[] { Background<RocketBackGround>("RocketBackground", prefabs), football },
+                "_rocketBetStates", new[] { BetState("Rocket", prefabs), BetState("Ball", prefabs) });
+        }
+
+        private static T Background<T>(string name, GameObject prefabs) where T : BackGroundBase
+        {
+            var go = Go(name, prefabs);
+            Text("Name", go).text = name;
+            return Add<T>(go, "_prefab", go, "_durationBackGroundAnimation", 1f);
+        }
+
+        private static RocketBetState BetState(string name, GameObject prefabs)
+        {
+            var go = Go(name + "BetState", prefabs);
+            var container = Go("Container", go);
+            var rocket = Go("Rocket", container);
+            Text("Name", rocket).text = name;
+            return Add<RocketBetState>(go, "rocket", rocket.GetComponent<RectTransform>(), "container", container,
+                "_iSkinBuilderContainer", SkinBuilder(Go("Skin", rocket)), "_iSkinBuilderPrefabPrefab", SkinBuilder(Go(name + "Skin", prefabs)));
+        }
+
+        private static GameObject SkinBuilder(GameObject go)
+        {
+            var data = new RocketComponentsData();
+            Set(data, "_componentElements", new List<ComponentElements>());
+            Add<RocketSkinBuilder>(go, "_skinComponentsData", data);
+            return go;
         }
     }
 }

@@ -160,24 +160,35 @@ namespace Start
         // The ad banner (downloaded video, shown in the Bet phase) and the logo (downloaded image) on GAME_Rocket's canvas.
         public static void Branding(GameObject canvas)
         {
-            var banner = Go("AdBanner", canvas);
-            var content = Go("Content", banner);
-            Label("Video", content, "AD");
-            var view = Add<AdBannerViewRocket>(banner, "_showAnim", Anim(banner), "_fader", Anim(banner), "_content", content,
-                "_videoPlayer", content.AddComponent<VideoPlayer>());
-            Add<AdMovieUpdater>(banner, "_moviePlayers", new List<AMoviePlayer> { view });
-
+            Banner<AdBannerViewRocket>(canvas);
             var logo = Go("Logo", canvas);
             var image = Go("Image", logo);
             Label("Text", image, "LOGO");
             Add<LogoUpdater>(logo, "logoImages", new List<ALogoItem> { Add<LogoItem>(image, "_logoIcon", image.AddComponent<Image>()) });
         }
 
-        // `click NAME`: the UI's pointer on the first shown object of that name or text (a button, a list item, a panel).
+        // The ad banner with the game's view of it (its own rule for when to show the downloaded video).
+        public static void Banner<T>(GameObject canvas) where T : AdBannerView
+        {
+            var banner = Go("AdBanner", canvas);
+            var content = Go("Content", banner);
+            Label("Video", content, "AD");
+            var view = Add<T>(banner, "_showAnim", Anim(banner), "_fader", Anim(banner), "_content", content,
+                "_videoPlayer", content.AddComponent<VideoPlayer>());
+            Add<AdMovieUpdater>(banner, "_moviePlayers", new List<AMoviePlayer> { view });
+        }
+
+        // `click NAME`: the UI's pointer on the first shown object of that name or text (a button, a list item, a panel), or
+        // on the entry of that text in a shown dropdown.
         public static bool Click(string name)
         {
-            var target = Host.Roots.SelectMany(r => Tree(r.transform))
-                .FirstOrDefault(t => t.gameObject.activeInHierarchy && (t.name == name || t.GetComponent<TMP_Text>()?.text == name));
+            var dropdown = Shown().Select(t => t.GetComponent<TMP_Dropdown>()).FirstOrDefault(d => d != null && d.options.Any(o => o.text == name));
+            if (dropdown != null)
+            {
+                dropdown.value = dropdown.options.FindIndex(o => o.text == name);
+                return true;
+            }
+            var target = Shown().FirstOrDefault(t => t.name == name || t.GetComponent<TMP_Text>()?.text == name);
             for (; target != null; target = target.parent)
             {
                 var click = target.GetComponents<IPointerClickHandler>();
@@ -191,6 +202,19 @@ namespace Start
             }
             return false;
         }
+
+        // `type NAME TEXT`: the keyboard into the shown input field of that name, a value change for each character.
+        public static bool Type(string name, string text)
+        {
+            var field = Shown().Select(t => t.GetComponent<TMP_InputField>()).FirstOrDefault(f => f != null && f.name == name);
+            if (field == null)
+                return false;
+            foreach (var c in text)
+                field.text += c;
+            return true;
+        }
+
+        private static IEnumerable<Transform> Shown() => Host.Roots.SelectMany(r => Tree(r.transform)).Where(t => t.gameObject.activeInHierarchy);
 
         private static IEnumerable<Transform> Tree(Transform t) =>
             new[] { t }.Concat(Enumerable.Range(0, t.childCount).SelectMany(i => Tree(t.GetChild(i))));

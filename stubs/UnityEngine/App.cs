@@ -100,7 +100,9 @@ namespace UnityEngine
         public static int width { get; private set; } = 1920;
         public static int height { get; private set; } = 1080;
         public static bool fullScreen { get; set; } = true;
-        public static Resolution[] resolutions => new[] { new Resolution { width = 1920, height = 1080 } };
+        // The modes a 1920x1080 display offers, smallest first, as Unity lists them.
+        public static Resolution[] resolutions => new[] { (1024, 768), (1280, 720), (1280, 1024), (1366, 768), (1600, 900), (1920, 1080) }
+            .Select(m => new Resolution { width = m.Item1, height = m.Item2 }).ToArray();
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {

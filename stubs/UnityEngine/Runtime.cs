@@ -398,7 +398,8 @@ namespace UnityEngine
             {
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (Serialized(f) && Copyable(f.FieldType))
+                    // Odin's serializer also keeps the fields Unity's skips (interfaces, abstract types)
+                    if (Serialized(f) && (Copyable(f.FieldType) || from is Sirenix.OdinInspector.SerializedMonoBehaviour))
                     {
                         f.SetValue(to, Copy(f.GetValue(from), map, depth));
                     }
