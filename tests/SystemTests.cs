@@ -8,6 +8,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Security.Cryptography;
 using System.Threading;
+using RocketGame;
 using Servers;
 using SolreTec.Common.Device;
 using SolreTec.Common.Internal.Client;
@@ -19,6 +20,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.Video;
 using Xunit;
 using ZalmeNo;
+using ZalmeNo.Internal.Proto.QuadaNia;
 using ZalmeNo.Model;
 
 namespace Tests
@@ -32,7 +34,8 @@ namespace Tests
         private readonly Dictionary<UrlType, List<ServerDataConnection>> _connections = Cfg.AvailableConnections;
         private readonly string _updateUrl = Cfg.GameCfg.UpdateUrl;
         private readonly ServerSettings _settings;
-        private StandInServers _servers;
+        private readonly List<string> _served = new List<string>();
+        private Process _servers;
 
         private static string Scene => SceneManager.GetActiveScene().name;
         private string Files => _settings.FilesFolder;
@@ -40,9 +43,6 @@ namespace Tests
 
         public SystemTests()
         {
-            // the stand-in servers share this process's thread pool with the client's blocking waits; a cold pool would let
-            // the client's real-time timeouts (ServerPinger's 1.5 s connect) run out while threads are added
-            ThreadPool.SetMinThreads(32, 32);
             _settings = new ServerSettings
             {
                 GamePort = FreePort(), WifiPort = FreePort(), FilesPort = FreePort(), DnsPort = FreePort(true),
@@ -57,7 +57,7 @@ namespace Tests
 
         public void Dispose()
         {
-            _servers?.Dispose();
+            Servers(false);
             Host.Reset();
             Cfg.AvailableConnections = _connections;
             Cfg.GameCfg.UpdateUrl = _updateUrl;
@@ -80,10 +80,37 @@ namespace Tests
                 { UrlType.Url, ips.Select(ip => new ServerDataConnection(ip)).ToList() }
             };
 
-        private void Servers(bool up)
+        // The stand-in servers as the program they are (their own frame loop runs the game rounds), on this test's ports.
+        private void Servers(bool up, params string[] flags)
         {
-            _servers?.Dispose();
-            _servers = up ? new StandInServers(_settings) : null;
+            if (_servers != null)
+            {
+                _servers.Kill(true);
+                _servers.WaitForExit();
+                _servers.Dispose();
+                _servers = null;
+            }
+            if (!up)
+                return;
+            var info = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, RedirectStandardInput = true };
+            foreach (var arg in new[]
+                     {
+                         Path.Combine(AppContext.BaseDirectory, "Servers.dll"), $"--game-port={_settings.GamePort}", $"--wifi-port={_settings.WifiPort}",
+                         $"--files-port={_settings.FilesPort}", $"--dns-port={_settings.DnsPort}", $"--files={Files}"
+                     }.Concat(flags))
+                info.ArgumentList.Add(arg);
+            var ready = new ManualResetEventSlim();
+            _servers = new Process { StartInfo = info };
+            _servers.OutputDataReceived += (_, e) =>
+            {
+                lock (_served)
+                    _served.Add(e.Data ?? "");
+                if (e.Data?.Contains("Ctrl+C stops") == true)
+                    ready.Set();
+            };
+            _servers.Start();
+            _servers.BeginOutputReadLine();
+            Assert.True(ready.Wait(20000), "the servers started");
         }
 
         // A fresh program start: the boot scene with these flags; the Wi-Fi service's fixed URL is pointed at the test's port.
@@ -95,6 +122,7 @@ namespace Tests
             Settings.Fsm = null;
             DevicePlatformSelector.alreadyInit = false;
             typeof(GameClient).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(StellarConfig).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Host.DataFolder = _data;
             Host.CommandLine = new[] { "start", "--test_devices" }.Concat(flags).ToArray();
             Start.Program.InstallData();
@@ -127,11 +155,23 @@ namespace Tests
 
         private static bool Shown(string text) => Texts().Any(t => t.Contains(text));
 
-        private static void Press(KeyCode key)
+        private static void Press(KeyCode key, bool shift = false)
         {
+            Host.SetKey(KeyCode.LeftShift, shift);
             Host.SetKey(key, true);
             Host.Frame(Dt);
             Host.SetKey(key, false);
+            Host.SetKey(KeyCode.LeftShift, false);
+            Host.Frame(Dt);
+        }
+
+        // a seat ignores presses less than 300 ms (real time) apart
+        private static void Click()
+        {
+            Thread.Sleep(350);
+            Host.SetMouseButton(0, true);
+            Host.Frame(Dt);
+            Host.SetMouseButton(0, false);
             Host.Frame(Dt);
         }
 
@@ -169,10 +209,7 @@ namespace Tests
         [Fact]
         public void NetConnectorGoesOnOverWifiOrLinkAndShowsTheServiceDown()
         {
-            _settings.Link = false;
-            _settings.WifiPassword = "secret";
-            _settings.Networks = new List<KeyValuePair<string, int>> { new("Cafe", 45), new("Home", 80) };
-            Servers(true);
+            Servers(true, "--link=0", "--wifi=Cafe:45,Home:80", "--wifi-password=secret");
             Boot("--launch");
             Until(() => Shown("Wifi"), 5, "the choice");
             SystemScenes.Click("Wifi");
@@ -184,7 +221,7 @@ namespace Tests
             Press(KeyCode.Return);
             Until(() => Scene == "LauncherPin", 5, "LauncherPin over Wi-Fi");
 
-            Servers(true);
+            Servers(true, "--link=0");
             Boot("--launch");
             Until(() => Shown("Link"), 5, "the choice");
             SystemScenes.Click("Link");
@@ -192,7 +229,7 @@ namespace Tests
             var watch = Stopwatch.StartNew();
             Until(() => watch.Elapsed.TotalSeconds > 1, 5, "checks");
             Assert.Equal("NetConnector", Scene);
-            _settings.Link = true;
+            Servers(true);
             Until(() => Scene == "LauncherPin", 5, "LauncherPin over the cable");
 
             Servers(false);
@@ -204,14 +241,17 @@ namespace Tests
         }
 
         [Fact]
-        public void LauncherPinShowsThePinUntilTheDeviceIsActivatedThenLoadsTheGame()
+        public void LauncherPinShowsThePinAndAsksAgainUntilTheServerHasNoneThenLoadsTheGame()
         {
-            _settings.Pin = "1234";
-            Servers(true);
+            Servers(true, "--pin=1234");
             Boot("--launch");
             Until(() => Scene == "LauncherPin" && Shown("1234"), 10, "the PIN");
-            _settings.Pin = null;
-            Until(() => Scene == "GAME_Rocket", 10, "the game after activation");
+            Until(() => _served.Count(l => l.Contains("\"1234\"")) > 1, 10, "the PIN asked again");
+            Assert.Equal("LauncherPin", Scene);
+
+            Servers(true);
+            Boot("--launch");
+            Until(() => Scene == "GAME_Rocket", 10, "the game without a PIN");
         }
 
         [Fact]
@@ -228,7 +268,30 @@ namespace Tests
             Until(() => counts.Add(Settings.GlobalModel.GetString("SystemMessage", "")) && counts.Count > 3, 5, "the countdown");
             Assert.Contains(counts, c => c.Contains("Reconnecting in"));
             Servers(true);
-            Until(() => Scene == "GAME_Rocket", 20, "the game back");
+            Until(() => Scene == "GAME_Rocket" && Settings.Model.Get<PPilotState>("State") != null, 20, "the table back");
+        }
+
+        [Fact]
+        public void OverTcpASeatBetsAndTakesInTheServersRoundWithTheOperatorsMessageShown()
+        {
+            Servers(true, "--message=Welcome");
+            Boot("--launch");
+            Until(() => Scene == "GAME_Rocket" && !Settings.Model.GetBool("LoadingWindow", true) && Settings.Model.GetBool("DeviceAvailable"), 15, "the table");
+            Press(KeyCode.Alpha1, true);
+            var m = Settings.Model;
+            PPilotState State() => m.Get<PPilotState>("State");
+            EPilotPlayerStateType Seat() => m.Get("P1Status", EPilotPlayerStateType.Empty);
+            Until(() => State()?.GameState == PEventGameState.Bet && Seat() == EPilotPlayerStateType.Ready, 40, "seat 1 ready in a Bet phase");
+            Assert.True(Shown("Welcome"));
+
+            Click();
+            Until(() => Seat() == EPilotPlayerStateType.WaitPlay, 5, "the bet accepted");
+            Until(() => Seat() == EPilotPlayerStateType.Play, 20, "the flight");
+            Click();
+            Until(() => m.Get<PPilotBet>("P1PilotBet")?.Win > 0, 5, "the take");
+            var bet = m.Get<PPilotBet>("P1PilotBet");
+            Assert.Equal(bet.Bet * bet.Kf / 100, bet.Win);
+            Until(() => m.GetLong("P1BalanceReal") == 100000 - (long)bet.Bet + (long)bet.Win, 5, "the win on the balance");
         }
 
         [Fact]
@@ -263,7 +326,7 @@ namespace Tests
                 "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
             Directory.CreateDirectory(Persistent);
             File.WriteAllText(Path.Combine(Persistent, "Player-prev.log"), "last run");
-            Servers(true);
+            Servers(true, "--disable-logo=1");
             Boot("--launch");
             Until(() => Scene == "ScreenSelector", 5, "the boot scene done");
             Assert.False(File.Exists(Path.Combine(Persistent, "Player-prev.log")));
@@ -273,6 +336,7 @@ namespace Tests
             var banner = Host.Roots.SelectMany(r => Tree(r.transform)).Select(t => t.GetComponent<VideoPlayer>()).First(v => v != null);
             Until(() => banner.isPrepared, 10, "the banner video");
             Assert.Equal(5000, new FileInfo(Path.Combine(Persistent, "AdBannersCache", "banner.mp4")).Length);
+            Assert.Contains("DisableLogoFlag: true", File.ReadAllText(Path.Combine(Persistent, "Info", "config.settings")));
         }
 
         [Fact]

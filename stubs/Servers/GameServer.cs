@@ -1,6 +1,9 @@
 // Stand-in for the game server: TCP in AxTcpClient's framing (uint32 LE length, PHTTPPacket, gzip payloads),
-// PClientRequest in, PClientResponse out with the request's Trx. It runs no rounds: it answers pings, the device
-// PIN, subscriptions, info and bets with what the settings and the request imply.
+// PClientRequest in, PClientResponse out with the request's Trx. It answers pings, the device PIN and subscriptions itself
+// and hands the game requests to the project's own in-process servers (HostedGames): Pilot to LocalServerRocket,
+// InstantFruitSlot and Double to LocalServerFruitSlot; their pushes go to the clients of their game. The info answers get
+// what an operator's server sets (language, value format, banner, logo, disable_logo, messages, skin, FruitSlots jackpots)
+// from the flags; lines on stdin (Command) put an operator's events into LocalServerRocket's event queue.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,6 +13,8 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Google.Protobuf;
+using UnityEngine;
+using ZalmeNo.Internal;
 using ZalmeNo.Internal.Proto.PHttp;
 using ZalmeNo.Internal.Proto.QuadaNia;
 
@@ -17,19 +22,16 @@ namespace Servers
 {
     public class GameServer : IDisposable
     {
-        private const string NoRound = "no round runs on the stand-in server";
         private readonly ServerSettings _settings;
         private readonly TcpListener _listener;
-        private readonly object _lock = new object();
-        private readonly List<TcpClient> _clients = new List<TcpClient>();
+        private readonly HostedGames _games;
+        private readonly Dictionary<TcpClient, PModule> _clients = new Dictionary<TcpClient, PModule>();
         private readonly Dictionary<ByteString, TcpClient> _subscribed = new Dictionary<ByteString, TcpClient>();
-        private readonly SortedDictionary<uint, PBalance> _balances = new SortedDictionary<uint, PBalance>();
-        private readonly Dictionary<ulong, PPilotBet> _bets = new Dictionary<ulong, PPilotBet>();
-        private ulong _betId;
 
         public GameServer(ServerSettings settings)
         {
             _settings = settings;
+            _games = new HostedGames(settings, Push);
             _listener = new TcpListener(IPAddress.Loopback, settings.GamePort);
             _listener.Start();
             new Thread(Accept) { IsBackground = true }.Start();
@@ -43,8 +45,7 @@ namespace Servers
                 {
                     var client = _listener.AcceptTcpClient();
                     client.NoDelay = true;
-                    lock (_lock)
-                        _clients.Add(client);
+                    _games.Run(() => _clients[client] = PModule.PGamesNone);
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
@@ -65,11 +66,13 @@ namespace Servers
                     if (pck.Compression == PHTTPCompressionType.Gzip)
                         bytes = Gzip(bytes, CompressionMode.Decompress);
                     var request = PClientRequest.Parser.ParseFrom(bytes);
-                    PClientResponse response;
-                    lock (_lock)
-                        response = Handle(client, request);
-                    StandInServers.Log("game", $"{endPoint} {Describe(request)} -> {Describe(response)}");
-                    Send(stream, response.ToByteArray());
+                    var (data, text) = _games.Run(() =>
+                    {
+                        var response = Handle(client, request);
+                        return (response.ToByteArray(), Describe(response));
+                    });
+                    StandInServers.Log("game", $"{endPoint} {Describe(request)} -> {text}");
+                    Send(stream, data);
                 }
             }
             catch (Exception e)
@@ -78,12 +81,12 @@ namespace Servers
             }
             finally
             {
-                lock (_lock)
+                _games.Run(() =>
                 {
-                    _clients.Remove(client);
                     foreach (var token in _subscribed.Where(s => s.Value == client).Select(s => s.Key).ToList())
                         _subscribed.Remove(token);
-                }
+                    return _clients.Remove(client);
+                });
                 client.Close();
             }
         }
@@ -100,7 +103,8 @@ namespace Servers
             var frame = new byte[4 + pckBytes.Length];
             BitConverter.TryWriteBytes(frame.AsSpan(0, 4), (uint) pckBytes.Length);
             pckBytes.CopyTo(frame, 4);
-            stream.Write(frame, 0, frame.Length);
+            lock (stream)
+                stream.Write(frame, 0, frame.Length);
         }
 
         private static byte[] Gzip(byte[] data, CompressionMode mode)
@@ -133,17 +137,115 @@ namespace Servers
                 response.Device = new PDevice { Pin = new PPin { Pin = _settings.Pin } };
             if (request.Connection != null)
                 response.Connection = Connect(client, request);
-            for (uint place = 1; place <= (request.PlayersCount?.PlayerCount ?? 0); place++)
-                Balance(place);
-            if (request.Pilot != null)
-                response.Pilot = Pilot(request.Pilot);
-            if (request.InstantFruitSlot != null)
-                response.InstantFruitSlot = Fruit(request.InstantFruitSlot);
-            if (request.Double != null)
-                response.Double = new PDoubleGameResponse { Trx = request.Double.Trx, Status = PDoubleGameStatus.Error, StatusDescription = NoRound };
             if (request.Module != PModule.PGamesNone)
-                response.Balances.AddRange(_balances.Values.Select(b => b.Clone()));
+                _clients[client] = request.Module;
+            if (request.Pilot != null)
+                Game(_games.Rocket, request, response);
+            else if (request.InstantFruitSlot != null || request.Double != null)
+                Game(_games.Fruit, request, response);
             return response;
+        }
+
+        // The hosted server's answer, its refusals as the status of the game's part, and the operator's settings.
+        private void Game(SolreTec.Common.Internal.LocalServer.AGameLocalServer server, PClientRequest request, PClientResponse response)
+        {
+            try
+            {
+                var answer = server.RequestHandle(request);
+                response.Pilot = answer.Pilot;
+                response.InstantFruitSlot = answer.InstantFruitSlot;
+                response.Double = answer.Double;
+                response.Balances.AddRange(answer.Balances);
+            }
+            catch (GameTcpException<PPilotStatus> e)
+            {
+                response.Pilot = new PPilotGameResponse { Status = e.Status, StatusDescription = e.Message };
+            }
+            catch (GameTcpException<PInstantFruitSlotsStatus> e)
+            {
+                response.InstantFruitSlot = new PInstantFruitSlotGameResponse { Status = e.Status, StatusDescription = e.Message };
+            }
+            catch (GameTcpException<PDoubleGameStatus> e)
+            {
+                response.Double = new PDoubleGameResponse { Status = e.Status, StatusDescription = e.Message };
+            }
+
+            if (request.Pilot?.Ping != null && response.Pilot != null)
+                response.Pilot.Ping = new PPilotPing { Time = request.Pilot.Ping.Time };
+            var pilot = response.Pilot?.Info;
+            if (pilot != null)
+            {
+                pilot.Language = _settings.Language;
+                pilot.ValueFormat = ValueFormat;
+                pilot.BannerUrl = FileUrl(_settings.Banner);
+                pilot.LogoUrl = FileUrl(_settings.Logo);
+                pilot.DisableLogo = _settings.DisableLogo;
+                pilot.Message.AddRange(_settings.Messages);
+                pilot.CustomSkin = _settings.Skin;
+            }
+            if (response.InstantFruitSlot == null)
+                return;
+            if (response.InstantFruitSlot.Info != null)
+            {
+                var fruit = response.InstantFruitSlot.Info = response.InstantFruitSlot.Info.Clone();
+                fruit.Language = _settings.Language;
+                fruit.ValueFormat = ValueFormat;
+                fruit.BannerUrl = FileUrl(_settings.Banner);
+                fruit.LogoUrl = FileUrl(_settings.Logo);
+                fruit.DisableLogo = _settings.DisableLogo;
+            }
+            response.InstantFruitSlot.Jackpots = new PEventJackpots { Jackpots = { _settings.Jackpots } };
+        }
+
+        // The hosted servers' pushes (on the frame loop) to the clients that play their game.
+        private void Push(PClientResponse response)
+        {
+            var module = response.Pilot != null ? PModule.PGamesPilot : PModule.PGamesFruitSlot;
+            var data = response.ToByteArray();
+            foreach (var client in _clients.Where(c => c.Value == module).Select(c => c.Key).ToList())
+            {
+                try
+                {
+                    Send(client.GetStream(), data);
+                }
+                catch (Exception e)
+                {
+                    StandInServers.Log("game", $"push to {client.Client.RemoteEndPoint} failed ({e.GetType().Name})");
+                }
+            }
+        }
+
+        // An operator's action: restart, cashin PLACE AMOUNT, cashout PLACE AMOUNT (amounts x100, as balances), space.
+        public bool Command(string line)
+        {
+            var parts = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+            var rocket = _games.Rocket;
+            switch (parts.FirstOrDefault())
+            {
+                case "restart":
+                    _games.Run(() =>
+                    {
+                        rocket.PilotEvent.Enqueue(new PPilotEvent { Restart = new PPilotEventRestart() });
+                        return 0;
+                    });
+                    return true;
+                case "cashin":
+                case "cashout":
+                    if (parts.Length != 3 || !uint.TryParse(parts[1], out var place) || !long.TryParse(parts[2], out var amount))
+                        return false;
+                    amount = parts[0] == "cashin" ? amount : -amount;
+                    _games.Run(() =>
+                    {
+                        rocket.Balances.ChangeBalance(place, amount);
+                        rocket.PilotEvent.Enqueue(new PPilotEvent { BalanceEvent = new PPilotEventBalance { Place = place, Amount = amount } });
+                        return 0;
+                    });
+                    return true;
+                case "space":
+                    _games.Press(KeyCode.Space);
+                    return true;
+            }
+            return false;
         }
 
         private PConnection Connect(TcpClient client, PClientRequest request)
@@ -164,83 +266,12 @@ namespace Servers
             return connection;
         }
 
-        private PBalance Balance(uint place)
-        {
-            if (!_balances.TryGetValue(place, out var balance))
-                _balances[place] = balance = new PBalance { Place = place, Currency = _settings.Currency, Value = _settings.Balance };
-            return balance;
-        }
-
         private string ValueFormat => _settings.Currency + "{Value:pt(cur,0.01)}";
 
         private string FileUrl(string name)
         {
             return string.IsNullOrEmpty(name) || !File.Exists(Path.Combine(_settings.FilesFolder, name))
                 ? "" : $"http://127.0.0.1:{_settings.FilesPort}/{name}";
-        }
-
-        private PPilotGameResponse Pilot(PPilotGameRequest request)
-        {
-            var response = new PPilotGameResponse { Trx = request.Trx, Status = PPilotStatus.Ok };
-            if (request.Ping != null)
-                response.Ping = new PPilotPing { Time = request.Ping.Time };
-            if (request.Info != null)
-                response.Info = new PPilotInfo
-                {
-                    Language = _settings.Language, ValueFormat = ValueFormat, BannerUrl = FileUrl(_settings.Banner), LogoUrl = FileUrl(_settings.Logo),
-                    Bets = { _settings.Bets }
-                };
-            if (request.Bet != null)
-            {
-                var balance = Balance(request.Bet.Place);
-                if (balance.Value < request.Bet.Bet)
-                {
-                    response.Status = PPilotStatus.InsufficientBalance;
-                    return response;
-                }
-                balance.Value -= request.Bet.Bet;
-                var bet = request.Bet.Clone();
-                bet.Id = ++_betId;
-                bet.Status = PPilotBetStatus.Accept;
-                bet.Currency = balance.Currency;
-                _bets[bet.Id] = bet;
-                response.Bet = bet;
-            }
-            if (request.UnBet != null)
-            {
-                if (_bets.Remove(request.UnBet.Id, out var bet))
-                {
-                    Balance(bet.Place).Value += bet.Bet;
-                    response.UnBet = request.UnBet;
-                }
-                else
-                {
-                    response.Status = PPilotStatus.WrongBetState;
-                }
-            }
-            if (request.Take != null)
-            {
-                response.Status = PPilotStatus.WrongState;
-                response.StatusDescription = NoRound;
-            }
-            response.Bets.AddRange(_bets.Values);
-            return response;
-        }
-
-        private PInstantFruitSlotGameResponse Fruit(PInstantFruitSlotGameRequest request)
-        {
-            var response = new PInstantFruitSlotGameResponse { Trx = request.Trx, Status = PInstantFruitSlotsStatus.Ok };
-            if (request.Info != null)
-                response.Info = new PInstantFruitSlotInfo
-                {
-                    Language = _settings.Language, ValueFormat = ValueFormat, BannerUrl = FileUrl(_settings.Banner), LogoUrl = FileUrl(_settings.Logo)
-                };
-            if (request.PlaceBet.Count > 0)
-            {
-                response.Status = PInstantFruitSlotsStatus.WrongState;
-                response.StatusDescription = NoRound;
-            }
-            return response;
         }
 
         private static string Describe(IMessage message)
@@ -252,8 +283,8 @@ namespace Servers
         public void Dispose()
         {
             _listener.Stop();
-            lock (_lock)
-                _clients.ForEach(c => c.Close());
+            _games.Run(() => _clients.Keys.ToList()).ForEach(c => c.Close());
+            _games.Dispose();
         }
     }
 }

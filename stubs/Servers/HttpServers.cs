@@ -53,7 +53,16 @@ namespace Servers
                         }
                         catch (Exception e)
                         {
+                            // an error status while nothing is sent, else a cut connection (never a complete-looking 200)
                             result = e.GetType().Name;
+                            try
+                            {
+                                context.Response.StatusCode = 500;
+                            }
+                            catch (Exception)
+                            {
+                                context.Response.Abort();
+                            }
                         }
                         var request = context.Request;
                         StandInServers.Log(name, $"{request.HttpMethod} {request.Url.PathAndQuery}{(request.Headers["Range"] == null ? "" : " " + request.Headers["Range"])} -> {context.Response.StatusCode} {result}");

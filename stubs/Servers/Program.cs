@@ -1,10 +1,12 @@
-// Stand-in servers for the cabinet's system scenes, all on loopback: the game server (TCP), the Wi-Fi
-// service (HTTP), static files (HTTP) and a DNS resolver (UDP). Each port and answer comes from a flag.
+// Stand-in servers for the cabinet, all on loopback: the game server (TCP, with the game rounds of the project's own
+// in-process servers), the Wi-Fi service (HTTP), static files (HTTP) and a DNS resolver (UDP). Each port and answer comes
+// from a flag; lines on stdin are the operator's events (GameServer.Command).
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using ZalmeNo.Internal.Proto.QuadaNia;
 
 namespace Servers
 {
@@ -21,11 +23,14 @@ namespace Servers
         public bool Link = true;
         public Dictionary<string, string> Hosts = new Dictionary<string, string>();
         public ulong Balance = 100000;
-        public List<uint> Bets = new List<uint> { 100, 200, 500, 1000, 2000, 5000, 10000 };
         public string Currency = "KES";
         public string Language = "en";
         public string Banner = "banner.mp4";
         public string Logo = "logo.png";
+        public bool DisableLogo;
+        public List<string> Messages = new List<string>();
+        public PPilotCustomSkin Skin;
+        public List<PEventJackpot> Jackpots = new List<PEventJackpot>();
         public int GzipFrom;
 
         public static ServerSettings Parse(string[] args)
@@ -55,11 +60,24 @@ namespace Servers
                             .ToDictionary(h => h[0].ToLowerInvariant(), h => h.Length > 1 ? h[1] : "127.0.0.1");
                         break;
                     case "--balance": s.Balance = ulong.Parse(value); break;
-                    case "--bets": s.Bets = value.Split(',').Select(uint.Parse).ToList(); break;
                     case "--currency": s.Currency = value; break;
-                    case "--lang": s.Language = value; break;
+                    case "--language": s.Language = value; break;
                     case "--banner": s.Banner = value; break;
                     case "--logo": s.Logo = value; break;
+                    case "--disable-logo": s.DisableLogo = value != "0"; break;
+                    case "--message": s.Messages.Add(value); break;
+                    case "--skin":
+                        var skin = value.Split(':');
+                        s.Skin = new PPilotCustomSkin { RocketSkin = int.Parse(skin[0]) };
+                        if (skin.Length > 1)
+                            s.Skin.RocketElements.AddRange(skin[1].Split(',').Select(int.Parse));
+                        break;
+                    case "--jackpots":
+                        s.Jackpots = value.Split(',').Select(j => j.Split(':')).Select((j, i) => new PEventJackpot
+                        {
+                            JackpotId = (ulong) i + 1, Order = (uint) i + 1, JackpotName = j[0], Accumulate = ulong.Parse(j[1]), Border = ulong.Parse(j[1])
+                        }).ToList();
+                        break;
                     case "--gzip": s.GzipFrom = int.Parse(value); break;
                     default: throw new ArgumentException("unknown flag " + arg);
                 }
@@ -70,13 +88,13 @@ namespace Servers
 
     public class StandInServers : IDisposable
     {
-        private readonly GameServer _game;
+        public readonly GameServer Game;
         private readonly HttpServers _http;
         private readonly DnsServer _dns;
 
         public StandInServers(ServerSettings settings)
         {
-            _game = new GameServer(settings);
+            Game = new GameServer(settings);
             _http = new HttpServers(settings);
             _dns = new DnsServer(settings);
         }
@@ -88,7 +106,7 @@ namespace Servers
 
         public void Dispose()
         {
-            _game.Dispose();
+            Game.Dispose();
             _http.Dispose();
             _dns.Dispose();
         }
@@ -107,7 +125,8 @@ namespace Servers
             {
                 Console.Error.WriteLine(e.Message + "\nflags: --game-port=7777 --wifi-port=8081 --files-port=8090 --dns-port=5300 "
                     + "--files=files --pin=PIN --wifi=Name:80,Name2:45 --wifi-password=P --link=1|0 --hosts=name[=ip],... "
-                    + "--balance=100000 --bets=100,200,... --currency=KES --lang=en --banner=banner.mp4 --logo=logo.png --gzip=BYTES");
+                    + "--balance=100000 --currency=KES --language=en --banner=banner.mp4 --logo=logo.png --disable-logo=1 --message=TEXT "
+                    + "--skin=N[:E,E,...] --jackpots=NAME:AMOUNT,... --gzip=BYTES");
                 return 2;
             }
             var stop = new ManualResetEventSlim();
@@ -116,9 +135,15 @@ namespace Servers
                 e.Cancel = true;
                 stop.Set();
             };
-            using (new StandInServers(settings))
+            using (var servers = new StandInServers(settings))
             {
                 StandInServers.Log("main", $"game tcp 127.0.0.1:{settings.GamePort}, wifi http 127.0.0.1:{settings.WifiPort}, files http 127.0.0.1:{settings.FilesPort} ({Path.GetFullPath(settings.FilesFolder)}), dns udp 127.0.0.1:{settings.DnsPort}; Ctrl+C stops");
+                new Thread(() =>
+                {
+                    string line;
+                    while ((line = Console.In.ReadLine()) != null)
+                        StandInServers.Log("main", servers.Game.Command(line.Trim()) ? line : $"unknown line '{line}': restart, cashin PLACE AMOUNT, cashout PLACE AMOUNT, space");
+                }) { IsBackground = true }.Start();
                 stop.Wait();
             }
             return 0;

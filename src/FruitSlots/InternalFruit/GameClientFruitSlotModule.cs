@@ -1,3 +1,4 @@
+using System.Linq;
 using SolreTec.Common.Internal.Client;
 using ZalmeNo;
 using ZalmeNo.Internal.Proto.QuadaNia;
@@ -27,6 +28,9 @@ namespace FruitSlots.InternalFruit
                 
             }
             
+            if(res.InstantFruitSlot.Jackpots != null)
+                UpdateJackpot(res.InstantFruitSlot.Jackpots.Jackpots.ToList());
+
             if(res.InstantFruitSlot.States != null)
             {
                 Settings.Model.Set("States", res.InstantFruitSlot.States);

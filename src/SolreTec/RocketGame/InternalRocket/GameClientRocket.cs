@@ -37,6 +37,7 @@ namespace SolreTec.RocketGame.InternalRocket
                             UpdateInfo(res.Pilot.Info.StateName, res.Pilot.Info.ValueFormat, res.Pilot.Info.Language);
                             UpdateFlags(res.Pilot.Info.DisableLogo);
                             UpdateSkin(res.Pilot.Info.CustomSkin);
+                            Settings.Model.Set("Messages", res.Pilot.Info.Message.ToList());
                         }
 
                         if(res.Pilot.Event != null)

@@ -11,6 +11,8 @@ using UniRx;
 namespace SolreTec.Common.Internal.Client
 {
     // One client for the whole program: requests go to the scene's local server if one is registered, else over TCP.
+    // Connected only reports; the client connects once after it is created (unless the scene that created it holds a
+    // local server), when a caller asks (Reconnect), and when the pinger finds a server while it is not connected.
     public class GameClient
     {
         private const int TimeoutMs = 2000;
@@ -22,7 +24,6 @@ namespace SolreTec.Common.Internal.Client
         private readonly GameTcpClient _tcp = new GameTcpClient();
         private IGameClientHandler _handler;
         private ServerAddressData _bestServer;
-        private DateTime _lastConnect;
         private ByteString _token;
 
         public AGameLocalServer LocalServer { get; set; }
@@ -30,17 +31,7 @@ namespace SolreTec.Common.Internal.Client
         public string TokenHex => Token.ToKeyString();
         public UrlType URLType => UrlType.Url;
 
-        public bool Connected
-        {
-            get
-            {
-                if (LocalServer != null || _tcp.Connected)
-                    return true;
-                if (DateTime.Now - _lastConnect > TimeSpan.FromSeconds(3))
-                    Reconnect();
-                return false;
-            }
-        }
+        public bool Connected => LocalServer != null || _tcp.Connected;
 
         private GameClient()
         {
@@ -51,6 +42,7 @@ namespace SolreTec.Common.Internal.Client
                       })
                       .ObserveOnMainThread()
                       .Subscribe(res => ReceivePush(res));
+            Observable.Timer(TimeSpan.Zero).ObserveOnMainThread().Subscribe(_ => Reconnect());
         }
 
         public void RegisterHandler(IGameClientHandler handler)
@@ -117,7 +109,6 @@ namespace SolreTec.Common.Internal.Client
         {
             if (LocalServer != null)
                 return;
-            _lastConnect = DateTime.Now;
             var connection = Cfg.AvailableConnections[URLType].First();
             _tcp.Init(new TcpConfig
             {
@@ -136,7 +127,7 @@ namespace SolreTec.Common.Internal.Client
                     return;
                 var changed = best.Ip != _tcp.Config.Host || best.Port != _tcp.Config.Port;
                 _bestServer = best;
-                if (changed || reconnect)
+                if (changed || reconnect || !_tcp.Connected)
                     Reconnect();
             }, load);
         }
