@@ -43,6 +43,9 @@ namespace Tests
 
         public SystemTests()
         {
+            // the client blocks thread-pool threads while it waits (ServerPinger's connect, GameTcpClient's replies); a cold
+            // pool would let its real-time timeouts (ServerPinger's 1.5 s connect) run out while threads are added
+            ThreadPool.SetMinThreads(32, 32);
             _settings = new ServerSettings
             {
                 GamePort = FreePort(), WifiPort = FreePort(), FilesPort = FreePort(), DnsPort = FreePort(true),
@@ -58,6 +61,7 @@ namespace Tests
         public void Dispose()
         {
             Servers(false);
+            DropClient();
             Host.Reset();
             Cfg.AvailableConnections = _connections;
             Cfg.GameCfg.UpdateUrl = _updateUrl;
@@ -121,7 +125,7 @@ namespace Tests
             Settings.Model = Settings.GlobalModel;
             Settings.Fsm = null;
             DevicePlatformSelector.alreadyInit = false;
-            typeof(GameClient).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            DropClient();
             typeof(StellarConfig).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Host.DataFolder = _data;
             Host.CommandLine = new[] { "start", "--test_devices" }.Concat(flags).ToArray();
@@ -134,6 +138,15 @@ namespace Tests
                     new RestApiService($"http://127.0.0.1:{_settings.WifiPort}/api/v1", new Dictionary<string, string> { { "Content-Type", "application/json" } }));
             });
             Start.Program.Load("Boot");
+        }
+
+        // A new program gets a new GameClient; the old one's connection (and its reader thread) goes with the old program.
+        private static void DropClient()
+        {
+            var instance = typeof(GameClient).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
+            if (instance.GetValue(null) is GameClient old)
+                ((GameTcpClient) typeof(GameClient).GetField("_tcp", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(old)).Disconnect();
+            instance.SetValue(null, null);
         }
 
         private static void Until(Func<bool> done, float seconds, string what)
