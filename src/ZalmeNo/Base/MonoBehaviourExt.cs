@@ -2,12 +2,12 @@
  * Light base plus the lifecycle attributes: it owns Unity's Awake, OnEnable, Start, Update,
  * OnDisable and OnDestroy and runs the methods marked [OnAwake], [OnEnable], [OnStart],
  * [OnUpdate], [OnDisable] and [OnDestroy] there, base classes first, a virtual method once.
- * [OnDelay], [OnRefresh] and [Loop] methods are scheduled at Start through OnDelay/OnRefresh.
+ * [OnDelay], [OnRefresh] and [Loop] (an [OnRefresh]) methods are scheduled at Start through
+ * OnDelay/OnRefresh.
  */
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using ZalmeNo.FSM;
 
 namespace ZalmeNo.Base
 {
@@ -44,8 +44,6 @@ namespace ZalmeNo.Base
             foreach (var (method, attribute) in Methods.With<OnDelayAttribute>())
                 OnDelay(Caller(method), attribute.Seconds);
             foreach (var (method, attribute) in Methods.With<OnRefreshAttribute>())
-                OnRefresh(Caller(method), attribute.Period, attribute.Delay);
-            foreach (var (method, attribute) in Methods.With<LoopAttribute>())
                 OnRefresh(Caller(method), attribute.Period, attribute.Delay);
             Run<OnStartAttribute>();
         }

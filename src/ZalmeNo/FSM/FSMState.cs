@@ -55,19 +55,13 @@ namespace ZalmeNo.FSM
     [AttributeUsage(AttributeTargets.Method)]
     public class ExitAttribute : System.Attribute { }
 
+    // The same timing as [OnRefresh]; the FSM runs it while the state is current.
     [AttributeUsage(AttributeTargets.Method)]
-    public class LoopAttribute : System.Attribute
+    public class LoopAttribute : OnRefreshAttribute
     {
-        public LoopAttribute(float period) : this(period, period) { }
+        public LoopAttribute(float period) : base(period) { }
 
-        public LoopAttribute(float period, float delay)
-        {
-            Period = period;
-            Delay = delay;
-        }
-
-        public float Period { get; }
-        public float Delay { get; }
+        public LoopAttribute(float period, float delay) : base(period, delay) { }
     }
 
     [AttributeUsage(AttributeTargets.Method)]
