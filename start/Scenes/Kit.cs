@@ -43,6 +43,14 @@ namespace Start
 
         public static TextMeshProUGUI Text(string name, GameObject parent) => Add<TextMeshProUGUI>(name, parent);
 
+        // A fixed text (what a picture or a label of the scene would show).
+        public static TMP_Text Label(string name, GameObject parent, string text)
+        {
+            var label = Text(name, parent);
+            label.text = text;
+            return label;
+        }
+
         public static LandeDex Anim(GameObject go) => Add<LandeDexGameObjects>(go);
 
         // A serialized list or array field with count blank entries (for element types the start can't name).

@@ -248,7 +248,7 @@ namespace Start
         private static T Background<T>(string name, GameObject prefabs) where T : BackGroundBase
         {
             var go = Go(name, prefabs);
-            Text("Name", go).text = name;
+            Label("Name", go, name);
             return Add<T>(go, "_prefab", go, "_durationBackGroundAnimation", 1f);
         }
 
@@ -257,7 +257,7 @@ namespace Start
             var go = Go(name + "BetState", prefabs);
             var container = Go("Container", go);
             var rocket = Go("Rocket", container);
-            Text("Name", rocket).text = name;
+            Label("Name", rocket, name);
             return Add<RocketBetState>(go, "rocket", rocket.GetComponent<RectTransform>(), "container", container,
                 "_iSkinBuilderContainer", SkinBuilder(Go("Skin", rocket)), "_iSkinBuilderPrefabPrefab", SkinBuilder(Go(name + "Skin", prefabs)));
         }

@@ -295,13 +295,6 @@ namespace Start
         private static void Shown(TMP_Text text, string field, bool global = false, string show = "") =>
             Add<ModelText>(text.gameObject, "Field", field, "Global", global, "Show", show);
 
-        private static TMP_Text Label(string name, GameObject parent, string text)
-        {
-            var label = Text(name, parent);
-            label.text = text;
-            return label;
-        }
-
         private static void Activate(params GameObject[] roots)
         {
             foreach (var root in roots)
