@@ -85,7 +85,7 @@ namespace Servers
                 {
                     foreach (var token in _subscribed.Where(s => s.Value == client).Select(s => s.Key).ToList())
                         _subscribed.Remove(token);
-                    return _clients.Remove(client);
+                    _clients.Remove(client);
                 });
                 client.Close();
             }
@@ -223,11 +223,7 @@ namespace Servers
             switch (parts.FirstOrDefault())
             {
                 case "restart":
-                    _games.Run(() =>
-                    {
-                        rocket.PilotEvent.Enqueue(new PPilotEvent { Restart = new PPilotEventRestart() });
-                        return 0;
-                    });
+                    _games.Run(() => rocket.PilotEvent.Enqueue(new PPilotEvent { Restart = new PPilotEventRestart() }));
                     return true;
                 case "cashin":
                 case "cashout":
@@ -238,7 +234,6 @@ namespace Servers
                     {
                         rocket.Balances.ChangeBalance(place, amount);
                         rocket.PilotEvent.Enqueue(new PPilotEvent { BalanceEvent = new PPilotEventBalance { Place = place, Amount = amount } });
-                        return 0;
                     });
                     return true;
                 case "space":

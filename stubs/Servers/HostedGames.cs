@@ -72,6 +72,12 @@ namespace Servers
                 return call();
         }
 
+        public void Run(Action call)
+        {
+            lock (_lock)
+                call();
+        }
+
         // a key held down for one frame (LocalServerRocket's Space starts a community jackpot)
         public void Press(KeyCode key)
         {
