@@ -328,6 +328,7 @@ namespace Tests
             Assert.Equal(File.ReadAllBytes(zip), File.ReadAllBytes(update));
             Assert.Equal("GAME_Rocket", Scene);
             Until(() => Scene == "Update", 20, "Update at the round end");
+            Assert.False(Settings.GlobalModel.GetBool("SystemMessageShow"));
             Until(() => Host.QuitRequested, 5, "the relaunch");
         }
 

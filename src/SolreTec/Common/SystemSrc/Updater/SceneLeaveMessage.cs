@@ -25,7 +25,7 @@ namespace SolreTec.Common.SystemSrc.Updater
 
         private void SceneManagerOnactiveSceneChanged(Scene arg0, Scene arg1)
         {
-            Model.Set("SystemMessageShow", false);
+            GlobalModel.Set("SystemMessageShow", false);
         }
 
         private void CheckCamera()
