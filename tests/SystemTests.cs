@@ -285,7 +285,7 @@ namespace Tests
         }
 
         [Fact]
-        public void OverTcpASeatBetsAndTakesInTheServersRoundWithTheOperatorsMessageShown()
+        public void OverTcpASeatBetsAndTakesInTheServersRoundWithTheOperatorsMessageAndCommunityJackpot()
         {
             Servers(true, "--message=Welcome");
             Boot("--launch");
@@ -300,11 +300,14 @@ namespace Tests
             Click();
             Until(() => Seat() == EPilotPlayerStateType.WaitPlay, 5, "the bet accepted");
             Until(() => Seat() == EPilotPlayerStateType.Play, 20, "the flight");
+            var stake = (long)m.Get<PPilotBet>("P1PilotBet").Bet;
+            _servers.StandardInput.WriteLine("space");
+            Until(() => m.GetLong("P1BalanceOffset") == -stake * 100, 5, "the community jackpot for the open bet");
             Click();
             Until(() => m.Get<PPilotBet>("P1PilotBet")?.Win > 0, 5, "the take");
             var bet = m.Get<PPilotBet>("P1PilotBet");
             Assert.Equal(bet.Bet * bet.Kf / 100, bet.Win);
-            Until(() => m.GetLong("P1BalanceReal") == 100000 - (long)bet.Bet + (long)bet.Win, 5, "the win on the balance");
+            Until(() => m.GetLong("P1BalanceReal") == 100000 - stake + stake * 100 + (long)bet.Win, 5, "the jackpot and the win on the balance");
         }
 
         [Fact]

@@ -172,6 +172,9 @@ namespace Servers
 
             if (request.Pilot?.Ping != null && response.Pilot != null)
                 response.Pilot.Ping = new PPilotPing { Time = request.Pilot.Ping.Time };
+            // a community jackpot in the answer is addressed to the cabinet that asked
+            foreach (var jackpot in response.Pilot?.Event?.CommunityJackpot?.Jackpots ?? Enumerable.Empty<PEventCommunityJackpot>())
+                jackpot.Token = request.Token;
             var pilot = response.Pilot?.Info;
             if (pilot != null)
             {
