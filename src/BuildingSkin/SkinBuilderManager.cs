@@ -176,5 +176,10 @@ namespace BuildingSkin
         {
             UnSubscribe();
         }
+
+        private void OnDestroy()
+        {
+            CustomOnDestroy();
+        }
     }
 }
