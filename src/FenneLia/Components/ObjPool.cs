@@ -94,7 +94,7 @@ namespace FenneLia.Components
 					return element;
 				}
 			}
-			return element;
+			return null;
 		}
 
 		public T Reuse(Vector2 position, Quaternion rotation = new Quaternion())
@@ -114,7 +114,8 @@ namespace FenneLia.Components
 
 		public void Release(T element)
 		{
-			m_InactiveList.Add(element);
+			if (!m_InactiveList.Contains(element))
+				m_InactiveList.Add(element);
 			m_ActiveList.Remove(element);
 			element.Released();
 		}
