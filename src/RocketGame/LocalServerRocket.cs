@@ -130,6 +130,8 @@ namespace RocketGame {
 
       var balance = Balances.Balances.LoadData(unbet.Place);
       var bet = Bets.LoadData(unbet.Id);
+      if (bet.Place != unbet.Place)
+        throw new GameTcpException<PPilotStatus>(PPilotStatus.BetNotExist, "");
       Bets.RemoveData(unbet.Id);
       bet.Status = PPilotBetStatus.Cancel;
       Balances.ChangeBalance(balance.Place, (long)bet.Bet);

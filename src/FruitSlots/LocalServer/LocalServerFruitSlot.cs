@@ -156,7 +156,7 @@ namespace FruitSlots.LocalServer
         public void CancelBet(PFruitSlotBet bet)
         {
             // check that the bet exists in the current state, if not then throw exception
-            if (_states.CurrentState.Bets.All(b => b.Id != bet.Id))
+            if (_states.CurrentState.Bets.All(b => b.Id != bet.Id || b.PlaceId != bet.PlaceId))
             {
                 throw new GameTcpException<PFruitSlotsStatus>(PFruitSlotsStatus.PFruitSlotStatusNotFoundBet,
                     $"BET NOT FOUND IN STATE {_states.CurrentState.Id}");
@@ -165,7 +165,7 @@ namespace FruitSlots.LocalServer
             PInstantFruitSlotBet findBet = null;
             for (var index = 0; index < _states.CurrentState.Bets.Count; index++)
             {
-                if (_states.CurrentState.Bets[index].Id == bet.Id)
+                if (_states.CurrentState.Bets[index].Id == bet.Id && _states.CurrentState.Bets[index].PlaceId == bet.PlaceId)
                 {
                     findBet = _states.CurrentState.Bets[index]; // save bets for address and amount
                     _states.CurrentState.Bets.RemoveAt(index); // remove from state info
