@@ -68,6 +68,7 @@ namespace FruitSlots._SRC.FSM_PlayerFruit
         protected override void Unbind()
         {
             base.Unbind();
+            Model.EventManager.RemoveAction(Constants.OnChanged(CommonUtils.Field(Index, "PlayerStatus")), OnPlayerStatusChanged);
             Model.EventManager.RemoveAction<long>(CommonUtils.Event(Index, "WinOffset"), WinOffset);
         }
         
