@@ -45,7 +45,7 @@ namespace FruitSlots._SRC.Player
 
         private void OnSetValue(int value)
         {
-            _doubleWIn = 0;
+            _doubleWIn = value;
             _doubleText.text = _doubleWIn.ToString();
         }
     }
