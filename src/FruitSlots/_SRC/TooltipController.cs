@@ -256,7 +256,7 @@ namespace FruitSlots._SRC
                 return;
             }
 
-            ChangeState(EFruitPlayerStatus.Ready);
+            OnPlayerStatusChanged();
         }
 
         private void ChangeState(EFruitPlayerStatus status)
