@@ -75,9 +75,11 @@ namespace RocketGame.Bg {
             _destroyChecking = false;
             IsActiveObject = false;
             _maxDistance = maxDistance;
+            if (_flyObjectsSpawner != null)
+                _flyObjectsSpawner.OnRestart -= ReturnToPool;
             _flyObjectsSpawner = flyObjectsSpawner;
-            // Each Init adds a subscription. ReturnToPool ignores inactive objects, so repeated
-            // handlers return it only once.
+            // Each Init replaces any earlier subscription, so the spawner holds one handler
+            // for this object.
             _flyObjectsSpawner.OnRestart += ReturnToPool;
             // Distance checks start after 5 s, so an object placed outside maxDistance is not
             // returned at once.
