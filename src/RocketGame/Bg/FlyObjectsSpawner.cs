@@ -128,6 +128,7 @@ namespace RocketGame.Bg
             obj.SetRateSpeed(GetCurrentSpeedRate());
             obj.SetDirection(dir);
             obj.transform.localScale *= data.SizeRateRandom;
+            obj.SetRotateSpeed(data.RotateSpeedRandom);
             obj.gameObject.SetActive(true);
             obj.SetColor(color.Evaluate(_globalProgressRate));
             obj.SetStartRotate(UnityEngine.Random.Range(startRotateRange.x, startRotateRange.y));
