@@ -63,7 +63,6 @@ namespace RocketGame.Bg
         protected override void SetBetStatus()
         {
             _isRun = false;
-            SetAnim(0f);
             MoveToStartPos();
             foreach (var obj in _startedBgObjects)
             {
