@@ -120,6 +120,7 @@ namespace RocketGame.Drop {
             // Replaces Path with an empty one and drops any queued values, so no queued value from
             // the previous round is spawned during betting.
             Path = CPath.Create();
+            _delay = false;
             _queue = new Queue<DropData>();
         }
 
