@@ -52,7 +52,7 @@ namespace RocketGame.FsmMain
         public void ReturnCursor()
         {
             if (!Cfg.TestMode)
-                Cursor.visible = false;
+                Cursor.visible = true;
         }
         
         [OnUpdate]
