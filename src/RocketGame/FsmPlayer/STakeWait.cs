@@ -34,6 +34,7 @@ namespace RocketGame.FsmPlayer
             {
                 Log.Error($"Current BET IS NULL!");
                 Parent.Change("Play");
+                return;
             }
 
             TakeBet();
