@@ -74,6 +74,7 @@ namespace RocketGame.PilotCommon.UI
 			{
 				SetActiveGo(false);
 				_tMessage.SetText(string.Empty);
+				_targetText = string.Empty;
 
 				return;
 			}
@@ -97,7 +98,7 @@ namespace RocketGame.PilotCommon.UI
 
 			_targetText = newMsg;
 			
-			Path = CPath.Create().Wait(_openAnim.Time).Action(() =>
+			Path = CPath.Create().Wait(_closeAnim.Time).Action(() =>
 			{
 				_tMessage.SetText(_targetText);
 				_openAnim.Play();
