@@ -17,7 +17,7 @@ namespace RocketGame.Trajectory
         void LateU1pdate()
         {
             transform.up = Vector3.MoveTowards(transform.up, (m_LastPosition - rectTransform.position).normalized, Time.deltaTime);
-            Debug.Log("l|||===> " + rectTransform.position + " :" + (Mathf.Atan2(m_LastPosition.y - rectTransform.position.y, m_LastPosition.x - rectTransform.position.x) * 360 / Mathf.PI));
+            Debug.Log("l|||===> " + rectTransform.position + " :" + (Mathf.Atan2(m_LastPosition.y - rectTransform.position.y, m_LastPosition.x - rectTransform.position.x) * 180 / Mathf.PI));
         }
     }
 }
