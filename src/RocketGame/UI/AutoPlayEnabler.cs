@@ -129,5 +129,13 @@ namespace RocketGame.UI
         {
             _stateCurrent = state;
         }
+
+        private void OnDestroy()
+        {
+            Model.EventManager.RemoveAction<float>($"OnP{_index}StartAutoPlayChanged" , OnStartAutoPlayChanged);
+            Model.EventManager.RemoveAction<float>($"OnP{_index}CancelAutoPlay",OnCancelAutoPlay);
+            Model.EventManager.RemoveAction<bool>($"OnP{_index}AutoPlayChanged", OnAutoPlayChanged);
+            Model.EventManager.RemoveAction<bool>($"OnP{_index}HelpHardSetActive", OnHelpHardSetActive);
+        }
     }
 }
