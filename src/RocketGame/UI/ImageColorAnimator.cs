@@ -60,7 +60,7 @@ namespace RocketGame.UI
                         _image.color = Color.Lerp(_defaultColor, _targetColor,
                             _animationCurve.Evaluate(t));
                     })
-                .Action(() => { }).Loop = _loop;
+                .Action(() => { if (!_loop) _isPlaying = false; }).Loop = _loop;
             
         }
 
@@ -72,6 +72,7 @@ namespace RocketGame.UI
             }
             
             Path = null;
+            _isPlaying = false;
         }
 
         private void Restart()
