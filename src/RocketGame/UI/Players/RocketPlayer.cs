@@ -376,7 +376,7 @@ namespace RocketGame.UI.Players
         {
             if (Index == device.PlayerIndex) return;
 
-            if (Index > 0)
+            if (Index >= 0)
             {
                 UnBind();
             }
