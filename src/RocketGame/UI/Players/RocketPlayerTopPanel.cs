@@ -68,7 +68,7 @@ namespace RocketGame.UI.Players
 
         private void SetScaleY(float value)
         {
-            topPanelContainer.transform.localScale = transform.localScale.SetY(value);
+            topPanelContainer.transform.localScale = topPanelContainer.transform.localScale.SetY(value);
         }
 
         [Serializable]
