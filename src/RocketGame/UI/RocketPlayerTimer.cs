@@ -62,8 +62,14 @@ namespace RocketGame.UI
             _currentStatus = statusType;
             var data = states.FirstOrDefault(s => s.types.Contains(statusType));
 
-            if (data == null || _currentState == data)
+            if (data == null)
             {
+                return;
+            }
+
+            if (_currentState == data)
+            {
+                CheckNeedShow();
                 return;
             }
 
