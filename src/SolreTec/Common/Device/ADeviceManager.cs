@@ -106,7 +106,7 @@ namespace SolreTec.Common.Device
                     playerDevices = playerDevices.Take(8).ToList();
                 }
                 
-                foreach (var device in newDevices)
+                foreach (var device in devices)
                 {
                     device.PlayerDevice = playerDevices.FirstOrDefault(player => player.Location == device.Location);
                 }
