@@ -9,7 +9,8 @@ namespace SolreTec.Common.Device
 {
     public class KeyboardDeviceManager : ADeviceManager
     {
-        private List<KeyCode> _defaultKeys;
+        private List<KeyCode> _defaultKeys = System.Enum.GetValues(typeof(KeyCode)).Cast<KeyCode>()
+            .Where(k => k >= KeyCode.A && k <= KeyCode.Z).ToList();
 
         public override string DeviceFileName { get; set; } = "keyboard.device";
 
