@@ -44,7 +44,7 @@ namespace SolreTec.Common.GameComponents.GameEvent.Popup
                 {
                     if (!string.IsNullOrEmpty(_soundOnStop))
                     {
-                        Model.EventManager.Invoke("OnSoundManagerPlay", "popup_out");
+                        Model.EventManager.Invoke("OnSoundManagerPlay", _soundOnStop);
                     }
 
                     anim.SetBool(s_Show, false);
