@@ -38,6 +38,10 @@ namespace SolreTec.Common.GameComponents
                 {
                     Set($"P{i}BetIndex", betArray.Length - 1);
                 }
+                else if (ContainsKey($"P{i}BetIndex"))
+                {
+                    OnBetIndexChanged(i);
+                }
             }
         }
 
