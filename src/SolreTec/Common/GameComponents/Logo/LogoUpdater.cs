@@ -47,7 +47,7 @@ namespace SolreTec.Common.GameComponents.Logo
 
         private IEnumerator DownloadImageFromURL(string url, IObserver<Sprite> observer)
         {
-            UnityWebRequest request = UnityWebRequestTexture.GetTexture(url);
+            using UnityWebRequest request = UnityWebRequestTexture.GetTexture(url);
             yield return request.SendWebRequest();
 
             if (request.result == UnityWebRequest.Result.Success)
