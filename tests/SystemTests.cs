@@ -354,6 +354,12 @@ namespace Tests
             Until(() => banner.isPrepared, 10, "the banner video");
             Assert.Equal(5000, new FileInfo(Path.Combine(Persistent, "AdBannersCache", "banner.mp4")).Length);
             Assert.Contains("DisableLogoFlag: true", File.ReadAllText(Path.Combine(Persistent, "Info", "config.settings")));
+
+            // the next start plays the cached banner, whose size matches the server's
+            Boot("--launch");
+            Until(() => Scene == "GAME_Rocket", 10, "the game again");
+            banner = Host.Roots.SelectMany(r => Tree(r.transform)).Select(t => t.GetComponent<VideoPlayer>()).First(v => v != null);
+            Until(() => banner.isPrepared, 10, "the cached banner video");
         }
 
         [Fact]

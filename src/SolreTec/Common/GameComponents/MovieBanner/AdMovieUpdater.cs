@@ -74,7 +74,7 @@ namespace SolreTec.Common.GameComponents.MovieBanner
         {
             yield return new WaitForSeconds(1f);
 
-            var request = UnityWebRequest.Get(url);
+            using var request = UnityWebRequest.Get(url);
             request.downloadHandler = new DownloadHandlerFile(GetVideoCachePath(url));
             Log.Info("Start download ad banner " + url);
 
@@ -111,7 +111,7 @@ namespace SolreTec.Common.GameComponents.MovieBanner
                     }
                     else
                     {
-                        SetUrl(url);
+                        SetVideo(GetVideoCachePath(url), url);
                     }
                 }, err =>
                 {
@@ -145,7 +145,7 @@ namespace SolreTec.Common.GameComponents.MovieBanner
 
         private IEnumerator GetDownloadSize(string url, IObserver<long> observer, System.Threading.CancellationToken cancellationToken)
         {
-            var request = UnityWebRequest.Head(url);
+            using var request = UnityWebRequest.Head(url);
             request.timeout = 5;
             request.SendWebRequest();
             while (!request.isDone)
