@@ -55,7 +55,8 @@ namespace SolreTec.Common.Internal.Client
                     try
                     {
                         _checkingConnection = res ?? new List<ServerAddressData>();
-                        _lastConnections = _checkingConnection;
+                        if (_checkingConnection.Count > 0)
+                            _lastConnections = _checkingConnection;
                         if (load)
                         {
                             var lastBestIp = LoadIp();
@@ -243,6 +244,7 @@ namespace SolreTec.Common.Internal.Client
                 }, err =>
                 {
                     _log.Error(err);
+                    SetPing(connect, 0);
                     callback?.Invoke(index);
                 });
         }
@@ -264,6 +266,7 @@ namespace SolreTec.Common.Internal.Client
                 }, err =>
                 {
                     _log.Error(err);
+                    SetPing(connect, 0);
                     callback?.Invoke(index);
                 });
         }
