@@ -97,7 +97,7 @@ namespace SolreTec.Common.SystemSrc.CommonScenes
 
         void SetDisconnectMessage()
         {
-            GlobalModel.Set("DisconnectMessage", _duplicateCount >= 2 ? Text.Get(Text.Get("app.error.duplicate")) : GlobalModel.GetString("UpdaterMessage"));
+            GlobalModel.Set("DisconnectMessage", _duplicateCount >= 2 ? Text.Get("app.error.duplicate") : GlobalModel.GetString("UpdaterMessage"));
         }
 
         void RetryRequest()
