@@ -56,7 +56,7 @@ namespace SolreTec.Common.SystemSrc
             // The point is appended as is, so callers pass it with a leading slash, as in "/ping".
             var url = _baseUrl + point;
             Log.Debug("GET " + url);
-            var request = UnityWebRequest.Get(url);
+            using var request = UnityWebRequest.Get(url);
             // Every configured header is added before sending, because headers can no longer be
             // set once SendWebRequest has been called.
             foreach (var header in _headers)
@@ -83,7 +83,7 @@ namespace SolreTec.Common.SystemSrc
             // A request built this way has no handlers. The body and a buffering download handler
             // are attached here; without the download handler, downloadHandler.text would not be
             // available.
-            var request = new UnityWebRequest(url, "POST");
+            using var request = new UnityWebRequest(url, "POST");
             byte[] bodyRaw = Encoding.UTF8.GetBytes(json);
             request.uploadHandler = new UploadHandlerRaw(bodyRaw);
             request.downloadHandler = new DownloadHandlerBuffer();
