@@ -317,11 +317,14 @@ namespace Tests
             File.WriteAllBytes(zip, Enumerable.Range(0, 100000).Select(i => (byte) i).ToArray());
             var stats = new List<string>();
             UpdateJson("0123456789abcdef0123456789abcdef");
+            var update = Path.Combine(Persistent, "Update", "u.zip");
+            // a file of another size from an earlier run is replaced by the download
+            Directory.CreateDirectory(Path.GetDirectoryName(update));
+            File.WriteAllBytes(update, new byte[10]);
             Servers(true);
             Boot("--launch", "--test");
             Settings.GlobalModel.EventManager.AddAction<int, object>("OnStatsEvent", (_, name) => stats.Add(name?.ToString()));
             Until(() => stats.Any(s => s.StartsWith("download_error")), 20, "the wrong hash refused");
-            var update = Path.Combine(Persistent, "Update", "u.zip");
             Assert.False(File.Exists(update));
             Assert.False(Settings.GlobalModel.GetBool("ClientUpdateIsComplete"));
 

@@ -249,6 +249,8 @@ namespace UnityEngine.Networking
             }
         }
 
+        public void Abort() => _abort.Cancel();
+
         public void Dispose()
         {
             _abort.Cancel();

@@ -175,13 +175,16 @@ namespace SolreTec.Common.SystemSrc.Updater
             if (request.result == UnityWebRequest.Result.Success)
             {
                 var length = request.GetResponseHeader("Content-Length");
+                request.Dispose();
                 _log.Info($"Get size update {length}");
                 observer.OnNext(String.IsNullOrEmpty(length) ? 0 : long.Parse(length));
                 observer.OnCompleted();
             }
             else
             {
-                observer.OnError(new Exception("Error download " + request.error));
+                var error = request.error;
+                request.Dispose();
+                observer.OnError(new Exception("Error download " + error));
             }
         }
 
@@ -217,7 +220,7 @@ namespace SolreTec.Common.SystemSrc.Updater
 
                 if (bytesNeedDownload > 0)
                 {
-                    _progressSended = (ulong) (alreadyLoaded * 100 / bytesNeedDownload);
+                    _progressSended = (ulong) (alreadyLoaded * 10000 / bytesNeedDownload);
                 }
 
                 var rangeHader = "bytes=" + alreadyLoaded + "-";
@@ -240,11 +243,12 @@ namespace SolreTec.Common.SystemSrc.Updater
             request.SendWebRequest();
 
             _progressUpdateTime = DateTime.Now;
+            long lastLength = alreadyLoaded;
             while (!request.isDone)
             {
                 var currentFile = new FileInfo(pathCache);
 
-                float progress = (float) (currentFile.Length + alreadyLoaded) / bytesNeedDownload;
+                float progress = bytesNeedDownload > 0 ? (float) currentFile.Length / bytesNeedDownload : 0f;
 
                 ulong progressPercent = (ulong) (progress * 10000);
 
@@ -254,16 +258,24 @@ namespace SolreTec.Common.SystemSrc.Updater
                     _progressSended = progressPercent;
                     _progressUpdateTime = DateTime.Now;
                 }
+                else if (bytesNeedDownload == 0 && currentFile.Length > lastLength)
+                {
+                    _progressUpdateTime = DateTime.Now;
+                }
                 else
                 {
                     if ((DateTime.Now - _progressUpdateTime).TotalSeconds > 60)
                     {
                         _log.Error("No progress update in 60 sec");
+                        request.Abort();
+                        downloadHandler.Dispose();
+                        request.Dispose();
                         observer.OnError(new Exception("No progress update in 60 sec"));
                         yield break;
                     }
                 }
 
+                lastLength = currentFile.Length;
                 _log.Info($"Downloaded complete: {progress * 100:F2}%");
                 yield return new WaitForSeconds(5f);
             }
@@ -278,13 +290,20 @@ namespace SolreTec.Common.SystemSrc.Updater
             }
             else
             {
-                observer.OnError(new Exception("Error download " + request.error));
+                var error = request.error;
+                downloadHandler.Dispose();
+                request.Dispose();
+                observer.OnError(new Exception("Error download " + error));
             }
         }
 
         private IEnumerator DownloadSuccessApply(string path, string pathCache, IObserver<long> observer, long bytes)
         {
             _log.Info($"Save to {path}");
+            if (File.Exists(path))
+            {
+                File.Delete(path);
+            }
             File.Move(pathCache, path);
             yield return new WaitForSeconds(1f);
 
