@@ -36,6 +36,12 @@ namespace SolreTec.Common.Tools.Indexing
             Changed();
         }
 
+        void OnDestroy()
+        {
+            if (_fieldName != "")
+                Model.EventManager.RemoveAction("On"+_fieldName+"Changed", Changed);
+        }
+
         protected void Changed()
         {
             // A missing key gives defaultValue, and invert flips the result, so with defaultValue
