@@ -52,7 +52,7 @@ namespace SolreTec
 
         public static string FirstCharToUpper(string input)
         {
-            if (input.Length > 1)
+            if (input.Length > 0)
             {
                 return input[0].ToString().ToUpper() + input.Substring(1);
             }
@@ -65,7 +65,8 @@ namespace SolreTec
 
         public static string GetFormattedValueString(long value, string currency = "")
         {
-            string resString = FormatValue(value);
+            string format = Model.GetString("ValueFormat");
+            string resString = string.IsNullOrEmpty(currency) || string.IsNullOrEmpty(format) ? FormatValue(value) : format.FormatSmart(value, currency);
             return resString;
         }
 
