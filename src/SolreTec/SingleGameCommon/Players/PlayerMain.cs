@@ -26,7 +26,7 @@ namespace SolreTec.SingleGameCommon.Players
         protected void AwakeThis()
         {
             _playerDeviceSubscribers = GetComponentsInChildren<IPlayerDeviceSubscriber>(true).ToList();
-            _playerDeviceSubscribers.AddRange(GetComponents<IPlayerDeviceSubscriber>());
+            _playerDeviceSubscribers.AddRange(GetComponents<IPlayerDeviceSubscriber>().Except(_playerDeviceSubscribers));
 
             DisconnectMessage.SetDisconnect(false);
         }
