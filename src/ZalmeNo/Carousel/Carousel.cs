@@ -43,9 +43,9 @@ namespace ZalmeNo.Carousel
                 item.name = $"LobbyItem_{i}";
 
 
-                // Slot i shows (i+Offset) mod 2*count, wrapped into the element range. With count
+                // Slot i shows i+Offset, wrapped into the element range. With count
                 // 2, Offset 0 and 3 elements, slot -1 gives -1, plus 3 is 2, and mod 3 is 2.
-                var realIndex = (((i + Offset) % (2 * count)) + item.ElementCount) % item.ElementCount;
+                var realIndex = (((i + Offset) % item.ElementCount) + item.ElementCount) % item.ElementCount;
                 item.ElementIndex = realIndex;
                 items.Add(item);
             }
@@ -75,7 +75,7 @@ namespace ZalmeNo.Carousel
                 for (var i = -count; i <= count; i++)
                 {
                     var item = items[i + count];
-                    var realIndex = (((i + Offset) % (2 * count)) + item.ElementCount) % item.ElementCount;
+                    var realIndex = (((i + Offset) % item.ElementCount) + item.ElementCount) % item.ElementCount;
                     item.ElementIndex = realIndex;
                     item.SetElementFloatIndex(realIndex);
                     item.Active = false;
@@ -133,7 +133,7 @@ namespace ZalmeNo.Carousel
                 {
                     var index = i + count;
                     items[index].ElementIndex =
-                        (((i + Offset) % (2 * count)) + deltaIndex + items[index].ElementCount) %
+                        (((i + Offset) % items[index].ElementCount) + deltaIndex + items[index].ElementCount) %
                         items[index].ElementCount;
                 }
 
@@ -150,7 +150,7 @@ namespace ZalmeNo.Carousel
                 {
                     var index = i + count;
                     items[index].ElementIndex =
-                        (((i + Offset) % (2 * count)) + deltaIndex + items[index].ElementCount) %
+                        (((i + Offset) % items[index].ElementCount) + deltaIndex + items[index].ElementCount) %
                         items[index].ElementCount;
                 }
 
