@@ -177,6 +177,7 @@ namespace ZalmeNo.Internal
             {
                 log.Error($"TcpError:{e.Message}({e.GetType().FullName})\n{e.StackTrace}");
                 CreateClient();
+                throw;
             }
         }
         
