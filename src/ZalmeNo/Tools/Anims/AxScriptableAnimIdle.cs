@@ -42,7 +42,7 @@ namespace ZalmeNo.Tools.Anims
 
         public override void ResetThis()
         {
-            base.Stop();
+            base.ResetThis();
             _playing = false;
         }
     }
