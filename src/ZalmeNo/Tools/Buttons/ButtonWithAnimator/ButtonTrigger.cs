@@ -24,12 +24,11 @@ namespace ZalmeNo.Tools.Buttons.ButtonWithAnimator
 		protected override void DoStateTransition(SelectionState state, bool instant)
 		{
 			// For example, after a click leaves the button focused, a Selected transition is drawn
-			// as Highlighted while the pointer stays over it. CurrentState and the event are left
-			// untouched in this branch.
+			// as Highlighted while the pointer stays over it. CurrentState and the event then follow
+			// the look that is drawn.
 			if (_disableSelectState && state == SelectionState.Selected)
 			{
-				base.DoStateTransition(_isHover? SelectionState.Highlighted: SelectionState.Normal, instant);
-				return;
+				state = _isHover? SelectionState.Highlighted: SelectionState.Normal;
 			}
 			
 			base.DoStateTransition(state, instant);
