@@ -31,7 +31,7 @@ namespace ZalmeNo.Tools.Lists
 
 			for (var index = 0; index < itemsData.Count; index++)
 			{
-				var item = uiActive.FirstOrDefault(item => item.EqualsItem(itemsData[index]));
+				var item = uiActive.FirstOrDefault(item => !item.Linked && item.EqualsItem(itemsData[index]));
 				var create = false;
 				// A revived or new view jumps straight to its slot, while a matched view animates
 				// from where it is. For example, swapping the data in slots 2 and 5 makes both
