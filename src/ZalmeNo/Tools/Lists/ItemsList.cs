@@ -19,7 +19,7 @@ namespace ZalmeNo.Tools.Lists
 	public abstract class ItemsList<T, TK>: MonoBehaviourLight
 	where T: IPoolableItem<TK>
 	{
-		private bool disableWithoutData;
+		[SerializeField] private bool disableWithoutData;
 		private T[] _itemsView = Array.Empty<T>();
 
 		protected virtual void Awake()
