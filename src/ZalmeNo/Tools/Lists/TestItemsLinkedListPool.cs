@@ -77,6 +77,10 @@ namespace ZalmeNo.Tools.Lists
 
 		private void RemoveItem()
 		{
+			if (_data.Count == 0)
+			{
+				return;
+			}
 			_data.RemoveAt(Random.Range(0, _data.Count));
 			RefreshThis();
 		}
