@@ -42,7 +42,7 @@ namespace ZalmeNo.Tools.Texts
         {
             // Appends to the current text and passes the combined string through the same
             // normalize-and-store path as a user edit.
-            OnEdit(_uiInputField.text += value);
+            OnEdit(_uiInputField.text + value);
         }
 
         private void OnEdit(string value)
