@@ -116,8 +116,8 @@ namespace FruitSlots._SRC
 
         private void OnErrorVisibleChanged()
         {
-            var bool1 = this.Model.GetBool(CommonUtils.Field(this.Index, "ErrorVisible"));
-            if (bool1)
+            var visible = this.Model.GetBool(CommonUtils.Field(this.Index, "ErrorVisible"));
+            if (visible)
                 this._errorPopup.Play();
             else
                 this._errorPopup.Stop();
