@@ -181,7 +181,7 @@ namespace FruitSlots.LocalServer
             }
 
             // if the bet was cancelled, then we will return it to the client (add to their balance)
-            Balances.ChangeBalance(bet.PlaceId, findBet.Places.Sum(b => (long)(b.BetCount * _states.CurrentState.BetValue)));
+            Balances.ChangeBalance(bet.PlaceId, findBet.Places.Sum(b => b.BetCount * _states.CurrentState.BetValue));
         }
 
         public PDoubleGameResponse Double(PDoubleGameRequest request)

@@ -332,7 +332,7 @@ namespace RocketGame.UI.Players
 
         private void PilotEvent(PPilotEvent ev) {
             if (ev.BalanceEvent != null && (long)ev.BalanceEvent.Place == Index) {
-                long amount = (long)ev.BalanceEvent.Amount;
+                long amount = ev.BalanceEvent.Amount;
                 if (amount > 0) {
                     popups.Show(
                         EGameEventType.CashIn,

@@ -96,7 +96,7 @@ namespace RocketGame.UI.State
             SetKfStatusData(0);
             for (int i = 0; i < _statusDatas.Count; i++)
             {
-                _statusDatas[i].MaxKf = (ulong)(i + 1 < _statusDatas.Count ? _statusDatas[i + 1].Kf : 9999999);
+                _statusDatas[i].MaxKf = i + 1 < _statusDatas.Count ? _statusDatas[i + 1].Kf : 9999999;
             }
         }
 
