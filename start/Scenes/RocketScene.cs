@@ -140,7 +140,7 @@ namespace Start
             return Add<PlayerPopupController>(go, "popups", popups);
         }
 
-                private static RocketPlayerTimer SeatTimer(GameObject view)
+        private static RocketPlayerTimer SeatTimer(GameObject view)
         {
             var go = Go("Timer", view);
             var text = Text("Text", go);
