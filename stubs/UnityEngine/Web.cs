@@ -253,7 +253,7 @@ namespace UnityEngine.Networking
 
         public void Dispose()
         {
-            _abort.Cancel();
+            Abort();
             downloadHandler?.Dispose();
         }
     }

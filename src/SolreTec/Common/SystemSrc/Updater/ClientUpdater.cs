@@ -164,7 +164,7 @@ namespace SolreTec.Common.SystemSrc.Updater
 
         private IEnumerator GetDownloadSize(IObserver<long> observer, CancellationToken cancellationToken)
         {
-            var request = UnityWebRequest.Head(_updateInfo.path);
+            using var request = UnityWebRequest.Head(_updateInfo.path);
             request.timeout = 5;
             request.SendWebRequest();
             while (!request.isDone)
@@ -175,16 +175,13 @@ namespace SolreTec.Common.SystemSrc.Updater
             if (request.result == UnityWebRequest.Result.Success)
             {
                 var length = request.GetResponseHeader("Content-Length");
-                request.Dispose();
                 _log.Info($"Get size update {length}");
                 observer.OnNext(String.IsNullOrEmpty(length) ? 0 : long.Parse(length));
                 observer.OnCompleted();
             }
             else
             {
-                var error = request.error;
-                request.Dispose();
-                observer.OnError(new Exception("Error download " + error));
+                observer.OnError(new Exception("Error download " + request.error));
             }
         }
 
