@@ -205,6 +205,7 @@ namespace Tests
             Assert.Equal(-1000L, Get("P1BalanceOffset", 0L));
             Assert.Equal(1000L, Get("P1Win", 0L));
             Assert.StartsWith("2×5×", Screen("Tooltip1/Formula"));
+            Until(() => Screen("Win/Cherry") == SolreTec.GameUtils.FormatValue(1000), 2);
             Assert.Equal(EFruitPlayerStatus.Ready, Get("P2PlayerStatus", EFruitPlayerStatus.Unknown));
             Assert.Equal(100000L - 100, Get("P2Balance", 0L));
 

@@ -15,6 +15,7 @@ using SolreTec.Common.GameComponents.Colors;
 using SolreTec.SingleGameCommon.Players;
 using UnityEngine;
 using UnityEngine.UI;
+using ZalmeNo;
 using ZalmeNo.Games.Common.Tools;
 using ZalmeNo.Tools.Anims.VFX;
 using ZalmeNo.Tools.TextLang;
@@ -182,7 +183,16 @@ namespace Start
                 "_cancelButton", Text("CancelButton", wait).gameObject);
 
             var win = Go("Win", seat);
-            Add<FruitPlayerWin>(win, "_faderAnim", Anim(win), "_winSumAnim", Anim(win), "_winSum", Text("Sum", win), "_coinsEffect", win.AddComponent<ParticleSystem>());
+            // a sum for each fruit (Symbol = its seat sector - 1), blank until a win plays it
+            var sums = new List<FruitWinSectorSum>();
+            for (var i = 0; i < SeatFruits.Length; i++)
+            {
+                var sum = Text(SeatFruits[i].ToString(), win);
+                sums.Add(Add<FruitWinSectorSum>(sum.gameObject, "_scale", Anim(sum.gameObject), "_move", Add<LandeDexGraphicTwoColor>(sum.gameObject),
+                    "_text", sum, "_symbol", i));
+            }
+            Add<FruitPlayerWin>(win, "_faderAnim", Anim(win), "_winSumAnim", Anim(win), "_winSum", Text("Sum", win), "_sumSectorsData", sums,
+                "_coinsEffect", win.AddComponent<ParticleSystem>());
 
             var status = Go("Status", seat);
             var kinds = new[] { EFruitPlayerStatus.Ready, EFruitPlayerStatus.Wait, EFruitPlayerStatus.Play, EFruitPlayerStatus.Win, EFruitPlayerStatus.Lose };

@@ -88,6 +88,8 @@ namespace FruitSlots._SRC.Player
         {
             UpdateSpeeds(1f);
             SetWin((long)win.TotalWin);
+            foreach (var place in win.Places.Where(p => p.Win != 0))
+                SumSectors[place.Symbol].Play(place.Win);
             _path = CPath.Create().Wait(_showWinDelay).Action(() =>
             {
                 _faderAnim.Play();
