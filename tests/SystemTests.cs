@@ -370,6 +370,8 @@ namespace Tests
         {
             Connections("127.0.0.2", "127.0.0.1");
             Servers(true);
+            // no name server answers: the addresses are IP literals and still count
+            IpResolveGetter.DnsPort = FreePort(true);
             Boot("--launch");
             Until(() => Scene == "LauncherPin", 5, "LauncherPin");
             var best = Path.Combine(Persistent, "Info", "address_best_connection.txt");

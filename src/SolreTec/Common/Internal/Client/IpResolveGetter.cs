@@ -32,7 +32,16 @@ namespace SolreTec.Common.Internal.Client
                         {
                             try
                             {
-                                var resolve = ResolveDomainSync(connection.AddressTcp, DnsServer, DnsPort);
+                                List<IPAddress> resolve;
+                                try
+                                {
+                                    resolve = ResolveDomainSync(connection.AddressTcp, DnsServer, DnsPort);
+                                }
+                                catch (Exception e)
+                                {
+                                    Log.Warn($"Resolve {connection.AddressTcp} failed: {e.Message}");
+                                    resolve = new List<IPAddress>();
+                                }
                                 if (resolve.Count == 0) resolve.Add(IPAddress.Parse(connection.AddressTcp));
                                 foreach (var s in resolve)
                                 {
