@@ -24,6 +24,7 @@ namespace RocketGame.FsmPlayer
         public void OnPlayerBetRefresh(PPilotBet bet)
         {
             Log.Warn($"Found un-status bet {bet}");
+            PilotBet = bet;
             Parent.Change("Play");
         }
         [Exit]
