@@ -33,13 +33,13 @@ namespace BuildingSkin
 
             _isInitialized = true;
 
+            _field = _field == "" ? name + "Faider" : _field;
+
             Subscribe();
 
             _image = GetComponent<Image>();
             _image.color = _defaultColor;
             _image.enabled = false;
-
-            _field = _field == "" ? name + "Faider" : _field;
         }
 
         private void DoAnimation(bool fade)
