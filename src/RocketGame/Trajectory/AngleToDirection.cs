@@ -14,7 +14,7 @@ namespace RocketGame.Trajectory
             Debug.Log("|||===> " + rectTransform.position);
         }
 
-        void LateU1pdate()
+        void LateUpdate()
         {
             transform.up = Vector3.MoveTowards(transform.up, (m_LastPosition - rectTransform.position).normalized, Time.deltaTime);
             Debug.Log("l|||===> " + rectTransform.position + " :" + (Mathf.Atan2(m_LastPosition.y - rectTransform.position.y, m_LastPosition.x - rectTransform.position.x) * 180 / Mathf.PI));
